@@ -1,0 +1,630 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using Tekla.Structures;
+using Tekla.Structures.Geometry3d;
+using Tekla.Structures.Model;
+using Tekla.Structures.Model.UI;
+
+internal partial class BearingBlockDrawer
+{
+    private int MergeIntoCandidate(ref BeamEntry entry)
+    {
+        int result = -1;
+        if (BeamEntries.Count <= 0)
+        {
+            return result;
+        }
+        Polygon add = entry.Outline;
+        for (int num = 0; num < BeamEntries.Count; num++)
+        {
+            BeamEntry candidate = BeamEntries[num];
+            if (entry.Index != candidate.Index || candidate.IsClosed != entry.IsClosed || !cs_net_lib.Compare.EQ(candidate.Offset, entry.Offset) || (!cs_net_lib.Geo.CompareTwoPoints2D(entry.Normal, candidate.Normal) && !cs_net_lib.Geo.CompareTwoPoints2D(entry.Normal, -1.0 * candidate.Normal)))
+            {
+                continue;
+            }
+            Polygon polygon = candidate.Outline;
+            cs_net_lib.PolygonOperation polygonOperation = new cs_net_lib.PolygonOperation();
+            List<cs_net_lib.PolygonOperation.PolygonWithHoles> list = polygonOperation.PolygonOperations(polygon, add, cs_net_lib.PolygonOperation.PolygonOperationsEnum.INTERSECT);
+            if (list.Count > 0 && list[0].contourPolygon.Points.Count > 2)
+            {
+                break;
+            }
+            for (int i2 = 0; i2 < add.Points.Count; i2++)
+            {
+                List<LineSegment> list2 = (i2 == 0) ? cs_net_lib.Geo.CutLineByPolygon2D(new LineSegment(add.Points[add.Points.Count - 1] as Point, add.Points[i2] as Point), polygon, true, false) : cs_net_lib.Geo.CutLineByPolygon2D(new LineSegment(add.Points[i2 - 1] as Point, add.Points[i2] as Point), polygon, true, false);
+                if (list2.Count <= 0)
+                {
+                    continue;
+                }
+                cs_net_lib.PolygonOperation polygonOperation2 = new cs_net_lib.PolygonOperation();
+                list = polygonOperation2.PolygonOperations(polygon, add, cs_net_lib.PolygonOperation.PolygonOperationsEnum.UNION);
+                if (list.Count <= 0)
+                {
+                    continue;
+                }
+                Polygon polygon2 = new Polygon();
+                polygon2 = list[0].contourPolygon;
+                RemoveCollinearPoints(ref polygon2);
+                List<Polygon> list3 = new List<Polygon>();
+                if (ClipToBoundary(ref polygon2, ref list3))
+                {
+                    entry.Outline = polygon2;
+                    entry.Holes = list3;
+                    result = num;
+                    break;
+                }
+            }
+            if (result >= 0)
+            {
+                break;
+            }
+        }
+        return result;
+    }
+
+    private void FindExtremeLinePair(ref List<CutSegment> segments, out int first, out int second)
+    {
+        first = -1;
+        second = -1;
+        if (segments.Count <= 0)
+        {
+            return;
+        }
+        double num = 0.0;
+        for (int i2 = 0; i2 < segments.Count - 1; i2++)
+        {
+            for (int num2 = i2 + 1; num2 < segments.Count; num2++)
+            {
+                if (cs_net_lib.Compare.ZR(Distance.PointToLine(GetLineMidpoint(segments[i2].Edge), segments[num2].Edge)))
+                {
+                    segments.RemoveAt(num2);
+                    if (second > num2)
+                    {
+                        second--;
+                    }
+                    num2--;
+                    continue;
+                }
+                Vector vector = new Vector((Point)segments[i2].Edge.Direction);
+                vector.Normalize();
+                double num3 = vector.Dot(new Vector(GetLineMidpoint(segments[num2].Edge) - segments[i2].Edge.Origin));
+                Point point = new Point(segments[i2].Edge.Origin + num3 * vector);
+                double num4 = Distance.PointToPoint(GetLineMidpoint(segments[num2].Edge), point);
+                if (cs_net_lib.Compare.GT(num4, num))
+                {
+                    num = num4;
+                    first = i2;
+                    second = num2;
+                }
+            }
+        }
+        if (first < 0)
+        {
+            return;
+        }
+        List<CutSegment> list = new List<CutSegment>();
+        list.Add(segments[first]);
+        list.Add(segments[second]);
+        for (int j = 0; j < segments.Count; j++)
+        {
+            if (j != first && j != second)
+            {
+                list.Add(segments[j]);
+            }
+        }
+        segments = list;
+    }
+
+    private void OrientSegmentsUpward(ref List<CutSegment> segments, ref LineSegment first, ref LineSegment second)
+    {
+        for (int i = 0; i < segments.Count; i++)
+        {
+            Point origin = segments[i].Edge.Origin;
+            Point point = origin + (Point)segments[i].Edge.Direction;
+            if (cs_net_lib.Compare.GT(origin.Y, point.Y) || (cs_net_lib.Compare.EQ(origin.Y, point.Y) && cs_net_lib.Compare.GT(origin.X, point.X)))
+            {
+                CutSegment value = segments[i];
+                value.Edge = new Line(point, origin);
+                value.EdgeSegment = new LineSegment(segments[i].EdgeSegment.Point2, segments[i].EdgeSegment.Point1);
+                segments[i] = value;
+            }
+        }
+        if (first != null)
+        {
+            Point point1 = first.Point1;
+            Point point2 = first.Point2;
+            if (cs_net_lib.Compare.GT(point1.Y, point2.Y) || (cs_net_lib.Compare.EQ(point1.Y, point2.Y) && cs_net_lib.Compare.GT(point1.X, point2.X)))
+            {
+                first = new LineSegment(point2, point1);
+            }
+        }
+        if (second != null)
+        {
+            Point point3 = second.Point1;
+            Point point4 = second.Point2;
+            if (cs_net_lib.Compare.GT(point3.Y, point4.Y) || (cs_net_lib.Compare.EQ(point3.Y, point4.Y) && cs_net_lib.Compare.GT(point3.X, point4.X)))
+            {
+                second = new LineSegment(point4, point3);
+            }
+        }
+    }
+
+    private void SelectBestEdgePair(ref List<CutSegment> edges, ref LineSegment reference, ref LineSegment secondary, bool option)
+    {
+        if (edges.Count > 1)
+        {
+            edges.Sort(CompareEdges);
+        }
+        int first;
+        int second;
+        FindExtremeLinePair(ref edges, out first, out second);
+        if (edges.Count > 2)
+        {
+            if (reference != null)
+            {
+                double distanceBetweenTwoLineSegments3D = cs_net_lib.Geo.GetDistanceBetweenTwoLineSegments3D(edges[0].EdgeSegment.Point1, edges[0].EdgeSegment.Point2, reference.Point1, reference.Point2, false);
+                for (int j = 2; j < edges.Count; j++)
+                {
+                    Vector vector = new Vector((Point)edges[0].Edge.Direction);
+                    vector.Normalize();
+                    Vector vector2 = new Vector((Point)edges[j].Edge.Direction);
+                    vector2.Normalize();
+                    if (cs_net_lib.Geo.CompareTwoPoints2D(vector, vector2) || cs_net_lib.Geo.CompareTwoPoints2D(vector, vector2 * -1.0))
+                    {
+                        double distanceBetweenTwoLineSegments3D2 = cs_net_lib.Geo.GetDistanceBetweenTwoLineSegments3D(edges[j].EdgeSegment.Point1, edges[j].EdgeSegment.Point2, reference.Point1, reference.Point2, false);
+                        if (cs_net_lib.Compare.GT(distanceBetweenTwoLineSegments3D2, distanceBetweenTwoLineSegments3D))
+                        {
+                            edges[0] = edges[j];
+                            distanceBetweenTwoLineSegments3D = distanceBetweenTwoLineSegments3D2;
+                        }
+                    }
+                }
+            }
+            edges.RemoveRange(2, edges.Count - 2);
+        }
+        if (edges.Count != 2 || reference == null)
+        {
+            return;
+        }
+        double distanceBetweenTwoLineSegments3D3 = cs_net_lib.Geo.GetDistanceBetweenTwoLineSegments3D(edges[1].EdgeSegment.Point1, edges[1].EdgeSegment.Point2, reference.Point1, reference.Point2, false);
+        double distanceBetweenTwoLineSegments3D4 = cs_net_lib.Geo.GetDistanceBetweenTwoLineSegments3D(edges[0].EdgeSegment.Point1, edges[0].EdgeSegment.Point2, reference.Point1, reference.Point2, false);
+        if (cs_net_lib.Compare.ZR(distanceBetweenTwoLineSegments3D3) && cs_net_lib.Compare.ZR(distanceBetweenTwoLineSegments3D4))
+        {
+            reference = null;
+            secondary = null;
+            return;
+        }
+        if (cs_net_lib.Compare.ZR(distanceBetweenTwoLineSegments3D3) || cs_net_lib.Compare.ZR(distanceBetweenTwoLineSegments3D4))
+        {
+            if (cs_net_lib.Compare.ZR(distanceBetweenTwoLineSegments3D3))
+            {
+                edges.RemoveAt(1);
+            }
+            else
+            {
+                edges.RemoveAt(0);
+            }
+        }
+        else if (cs_net_lib.Compare.GT(distanceBetweenTwoLineSegments3D3, distanceBetweenTwoLineSegments3D4))
+        {
+            edges.RemoveAt(0);
+        }
+        else
+        {
+            edges.RemoveAt(1);
+        }
+    }
+
+    private Point RoundPoint(Point point)
+    {
+        point.X = Math.Round(point.X, 2);
+        point.Y = Math.Round(point.Y, 2);
+        point.Z = Math.Round(point.Z, 2);
+        return point;
+    }
+
+    private Point GetLineMidpoint(Line line)
+    {
+        double num = Distance.PointToPoint(line.Origin, line.Origin + (Point)line.Direction);
+        Vector vector = new Vector((Point)line.Direction);
+        vector.Normalize();
+        return new Point(line.Origin + vector * (num / 2.0));
+    }
+
+    private void SplitOutlineByOrientation()
+    {
+        HorizontalLines = new List<Line>();
+        HiddenLines = new List<Line>();
+        for (int i = 0; i < Outline.Points.Count; i++)
+        {
+            int j = (i == Outline.Points.Count - 1) ? 0 : (i + 1);
+            Point point = Outline.Points[j] as Point;
+            Point point2 = Outline.Points[i] as Point;
+            Vector vector = new Vector(point2 - point);
+            vector.Normalize();
+            if (cs_net_lib.Compare.GE(Math.Abs(((Point)vector).Y), Math.Abs(((Point)vector).X)))
+            {
+                HorizontalLines.Add(new Line(point, point2));
+            }
+            else
+            {
+                HiddenLines.Add(new Line(point, point2));
+            }
+        }
+    }
+
+    private void FillPartInfo()
+    {
+        Info = default(MaterialDefaults);
+        BasePart.Select();
+        if (Settings.BlockPrefix != string.Empty)
+        {
+            Info.PartPrefix = Settings.BlockPrefix;
+        }
+        else
+        {
+            Info.PartPrefix = BasePart.PartNumber.Prefix;
+        }
+        if (Settings.BlockStartNum >= 0)
+        {
+            Info.PartStartNumber = Settings.BlockStartNum;
+        }
+        else
+        {
+            Info.PartStartNumber = BasePart.PartNumber.StartNumber;
+        }
+        if (Settings.BlockPrefix2 != string.Empty)
+        {
+            Info.AssemblyPrefix = Settings.BlockPrefix2;
+        }
+        else
+        {
+            Info.AssemblyPrefix = BasePart.AssemblyNumber.Prefix;
+        }
+        if (Settings.BlockStartNum2 >= 0)
+        {
+            Info.AssemblyStartNumber = Settings.BlockStartNum2;
+        }
+        else
+        {
+            Info.AssemblyStartNumber = BasePart.AssemblyNumber.StartNumber;
+        }
+        if (Settings.BlockMaterial != string.Empty)
+        {
+            Info.Material = Settings.BlockMaterial;
+        }
+        else
+        {
+            Info.Material = BasePart.Material.MaterialString;
+        }
+        if (Settings.BlockName != string.Empty)
+        {
+            Info.Grade = Settings.BlockName;
+        }
+        else
+        {
+            Info.Grade = ResourceStringTable.LookupString(26810);
+        }
+        if (Settings.BlockClass != string.Empty)
+        {
+            Info.Class = Settings.BlockClass;
+        }
+        else
+        {
+            Info.Class = BasePart.Class;
+        }
+        Info.Comment = Settings.BlockComment;
+        Info.Description = Settings.BlockFinish;
+        Info.CastUnitType = BasePart.CastUnitType;
+    }
+
+    private Boundary ComputeBounds(ArrayList points)
+    {
+        Boundary result = default(Boundary);
+        Point first = points[0] as Point;
+        result.MaxX = first.X;
+        result.MinX = first.X;
+        result.MaxY = first.Y;
+        result.MinY = first.Y;
+        for (int i = 1; i < points.Count; i++)
+        {
+            Point point = points[i] as Point;
+            if (cs_net_lib.Compare.GT(point.X, result.MaxX))
+            {
+                result.MaxX = point.X;
+            }
+            else if (cs_net_lib.Compare.LT(point.X, result.MinX))
+            {
+                result.MinX = point.X;
+            }
+            if (cs_net_lib.Compare.GT(point.Y, result.MaxY))
+            {
+                result.MaxY = point.Y;
+            }
+            else if (cs_net_lib.Compare.LT(point.Y, result.MinY))
+            {
+                result.MinY = point.Y;
+            }
+        }
+        return result;
+    }
+
+    public static bool ArePointsEqual(Point first, Point second)
+    {
+        if (IsWithinTolerance(first.X, second.X, 1.0))
+        {
+            if (IsWithinTolerance(first.Y, second.Y, 1.0))
+            {
+                return IsWithinTolerance(first.Z, second.Z, 1.0);
+            }
+            return false;
+        }
+        return false;
+    }
+
+    public static bool IsWithinTolerance(double value, double reference, double tolerance)
+    {
+        return cs_net_lib.Compare.LE(value, reference + tolerance) && cs_net_lib.Compare.GE(value, reference - tolerance);
+    }
+
+    private string GetSettingsKey()
+    {
+        return Settings.ConfigFileName01 + Settings.ConfigFileName02 + Settings.ConfigFileName03 + Settings.ConfigFileName04 + Settings.ConfigFileName05;
+    }
+
+    private int CompareLinesByLength(Line first, Line second)
+    {
+        if (cs_net_lib.Compare.GT(Distance.PointToPoint(first.Origin, first.Origin + (Point)first.Direction), Distance.PointToPoint(second.Origin, second.Origin + (Point)second.Direction)))
+        {
+            return -1;
+        }
+        return 1;
+    }
+
+    private int CompareSegmentsByLength(LineSegment first, LineSegment second)
+    {
+        if (cs_net_lib.Compare.GT(first.Length(), second.Length()))
+        {
+            return -1;
+        }
+        return 1;
+    }
+
+    private int CompareEdges(CutSegment first, CutSegment second)
+    {
+        return CompareLinesByLength(first.Edge, second.Edge);
+    }
+
+    private List<CutSegment> CreateEmptyEdgeList(CutSegment edge, List<CutSegment> edges)
+    {
+        return new List<CutSegment>();
+    }
+
+    private void RemoveCommonItems(ArrayList items, ref ArrayList first, ref ArrayList second)
+    {
+        for (int i = 0; i < items.Count; i++)
+        {
+            if (first.Contains(items[i]))
+            {
+                first.Remove(items[i]);
+            }
+            if (second.Contains(items[i]))
+            {
+                second.Remove(items[i]);
+            }
+        }
+        for (int j = 0; j < first.Count; j++)
+        {
+            if (second.Contains(first[j]))
+            {
+                second.Remove(first[j]);
+            }
+        }
+    }
+
+    private int ClassifyItem(string item, ArrayList first, ArrayList second, ArrayList third)
+    {
+        int result = 1;
+        if (second.Contains(item))
+        {
+            result = 2;
+        }
+        else if (third.Contains(item))
+        {
+            result = 3;
+        }
+        return result;
+    }
+
+    private int GetDimensions(int option, out double height, out double startOffset, out double inOffset)
+    {
+        int result = 0;
+        startOffset = Settings.StartOffsetOption1;
+        inOffset = Settings.InOffsetOption1;
+        height = Settings.BlockHeight;
+        switch (option)
+        {
+            case 1:
+                result = Settings.Class1Option;
+                break;
+            case 2:
+                result = Settings.Class2Option;
+                startOffset = Settings.StartOffsetOption2;
+                inOffset = Settings.InOffsetOption2;
+                height = Settings.BlockHeight2;
+                break;
+            case 3:
+                result = Settings.Class3Option;
+                startOffset = Settings.StartOffsetOption3;
+                inOffset = Settings.InOffsetOption3;
+                height = Settings.BlockHeight3;
+                break;
+        }
+        return result;
+    }
+
+    private void HighlightCandidates(List<DrawnSegment> segments)
+    {
+        for (int i = 0; i < segments.Count; i++)
+        {
+            DrawSegment(segments[i].Segment, new Color(0.0, 0.0, 1.0));
+        }
+    }
+
+    private void HighlightPolygons(List<Polygon> polygons)
+    {
+        for (int i = 0; i < polygons.Count; i++)
+        {
+            Polygon polygon = polygons[i];
+            Color c = null;
+            DrawPolygon(polygon, c);
+        }
+    }
+
+    private void DrawCrossMarker(Point point)
+    {
+        GraphicsDrawer graphicsDrawer = new GraphicsDrawer();
+        LineSegment lineSegment = new LineSegment(new Point(point.X - 20.0, point.Y, point.Z), new Point(point.X + 20.0, point.Y, point.Z));
+        graphicsDrawer.DrawLineSegment(lineSegment, new Color(1.0, 0.0, 0.0));
+        lineSegment = new LineSegment(new Point(point.X, point.Y - 20.0, point.Z), new Point(point.X, point.Y + 20.0, point.Z));
+        graphicsDrawer.DrawLineSegment(lineSegment, new Color(1.0, 0.0, 0.0));
+    }
+
+    private void DrawSegment(LineSegment segment, Color color = null)
+    {
+        if (segment != null)
+        {
+            if (color == null)
+            {
+                color = new Color(1.0, 0.5, 0.0);
+            }
+            GraphicsDrawer graphicsDrawer = new GraphicsDrawer();
+            graphicsDrawer.DrawLineSegment(segment, color);
+        }
+    }
+
+    public void DrawPolygon(Polygon polygon, Color color = null)
+    {
+        if ((object)polygon == null || polygon.Points.Count < 2)
+        {
+            return;
+        }
+        Point point = polygon.Points[0] as Point;
+        Point item = null;
+        for (int i = 1; i < polygon.Points.Count; i++)
+        {
+            if (point != null)
+            {
+                Point point4 = point;
+                item = polygon.Points[i] as Point;
+                LineSegment segment = new LineSegment(point4, item);
+                DrawSegment(segment, color);
+                point = item;
+            }
+        }
+        Point point3 = item;
+        item = polygon.Points[0] as Point;
+        LineSegment closing = new LineSegment(point3, item);
+        DrawSegment(closing, color);
+    }
+
+    private struct Boundary
+    {
+        public double MaxX;
+
+        public double MaxY;
+
+        public double MinX;
+
+        public double MinY;
+    }
+
+    private struct DrawnSegment
+    {
+        public LineSegment Segment;
+
+        public Vector Direction;
+
+        public double Length;
+
+        public SegmentContext Relation;
+
+        public bool IsClosed;
+
+        public double Offset;
+
+        public List<Polygon> Holes;
+
+        public int Index;
+
+        public double Weight;
+
+        public double Tolerance;
+
+        public Vector Normal;
+
+        public Polygon Outline;
+    }
+
+    private struct SegmentContext
+    {
+        public bool IsStart;
+
+        public bool IsEnd;
+
+        public LineSegment First;
+
+        public LineSegment Second;
+    }
+
+    private struct MaterialDefaults
+    {
+        public string PartPrefix;
+
+        public int PartStartNumber;
+
+        public string AssemblyPrefix;
+
+        public int AssemblyStartNumber;
+
+        public string Material;
+
+        public string Grade;
+
+        public string Class;
+
+        public string Comment;
+
+        public string Description;
+
+        public Part.CastUnitTypeEnum CastUnitType;
+    }
+
+    private struct CutSegment
+    {
+        public Line Edge;
+
+        public LineSegment EdgeSegment;
+    }
+
+    private struct BeamEntry
+    {
+        public Vector Normal;
+
+        public Polygon Outline;
+
+        public List<Polygon> Holes;
+
+        public double Offset;
+
+        public bool IsClosed;
+
+        public int Index;
+
+        public double Area;
+
+        public double Perimeter;
+    }
+}
