@@ -7,7 +7,6 @@ using Tekla.Structures;
 using Tekla.Structures.Plugins;
 using Tekla.Structures.Dialog.UIControls;
 using Tekla.Structures.Dialog;
-using Tekla.Structures.Catalogs;
 using TS = Tekla.Structures;
 using _ts = Tekla.Structures;
 

@@ -7,11 +7,9 @@ using System.IO;
 
 using Tekla.Structures.Dialog;
 using Tekla.Structures.Dialog.UIControls;
-using Tekla.Structures.Drawing;
 using Tekla.Structures.Model;
 using Tekla.Structures.Model.UI;
 using cs_net_lib;
-using Tekla.Structures.Catalogs;
 using Tekla.Structures;
 
 namespace CS_Slabs_with_bearing_blocks_Net_m058

@@ -1,0 +1,14 @@
+using System;
+using Tekla.Structures.Model;
+
+namespace cs_net_lib
+{
+    public static class Connection
+    {
+        // Joins the part to the main part's cast unit, or its assembly to the main part's assembly as a sub-assembly.
+        public static bool ConnectPartToPart(Part mainPart, Part part, Constants.ConnectionType type, object options)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}
