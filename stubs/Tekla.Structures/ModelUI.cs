@@ -47,4 +47,18 @@ namespace Tekla.Structures.Model.UI
             return NextPick;
         }
     }
+
+    // The user's selection in the model.
+    public class ModelObjectSelector
+    {
+        public ModelObjectEnumerator GetSelectedObjects()
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool Select(System.Collections.ArrayList objects)
+        {
+            throw new NotImplementedException();
+        }
+    }
 }
