@@ -11,11 +11,11 @@ namespace cs_net_lib
             SUBASSEMBLY
         }
 
-        // The version of the plug-in assembly that shows the dialog, as text.
+        // The version of the calling plug-in assembly, as text.
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static string GetProtectedVersion()
         {
-            System.Reflection.Assembly assembly = System.Reflection.Assembly.GetEntryAssembly() ?? System.Reflection.Assembly.GetCallingAssembly();
-            return assembly.GetName().Version.ToString();
+            return System.Reflection.Assembly.GetCallingAssembly().GetName().Version.ToString();
         }
     }
 }
