@@ -1,4 +1,3 @@
-using System;
 using Tekla.Structures.Model;
 
 namespace cs_net_lib
@@ -8,7 +7,14 @@ namespace cs_net_lib
         // Joins the part to the main part's cast unit, or its assembly to the main part's assembly as a sub-assembly.
         public static bool ConnectPartToPart(Part mainPart, Part part, Constants.ConnectionType type, object options)
         {
-            throw new NotImplementedException();
+            Assembly assembly = mainPart.GetAssembly();
+            Assembly partAssembly = part.GetAssembly();
+            if (assembly == null || partAssembly == null)
+            {
+                return false;
+            }
+            bool added = type == Constants.ConnectionType.CAST_UNIT ? assembly.Add(part) : assembly.Add(partAssembly);
+            return added && assembly.Modify();
         }
     }
 }

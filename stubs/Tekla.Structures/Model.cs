@@ -2,6 +2,11 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using Clipper2Lib;
 using Tekla.Structures.Geometry3d;
 
 namespace Tekla.Structures.Model
@@ -11,35 +16,75 @@ namespace Tekla.Structures.Model
         public string ModelPath { get; set; }
     }
 
+    // The one open model of the process: its folder, its objects (kept in global coordinates), the current work plane.
     public class Model
     {
-        public Model()
-        {
-        }
+        internal static string Folder = Directory.GetCurrentDirectory();
+        internal static List<ModelObject> Objects = new List<ModelObject>();
+        internal static List<Assembly> Assemblies = new List<Assembly>();
+        internal static int NextId = 1;
+        internal static TransformationPlane Plane = new TransformationPlane();
 
         public ModelInfo GetInfo()
         {
-            throw new NotImplementedException();
+            return new ModelInfo { ModelPath = Folder };
         }
 
         public WorkPlaneHandler GetWorkPlaneHandler()
         {
-            throw new NotImplementedException();
+            return new WorkPlaneHandler();
         }
 
         public ModelObjectSelector GetModelObjectSelector()
         {
-            throw new NotImplementedException();
+            return new ModelObjectSelector();
         }
 
         public ModelObject SelectModelObject(Identifier id)
         {
-            throw new NotImplementedException();
+            return Selected(id.ID);
         }
 
         public bool CommitChanges()
         {
             return true;
+        }
+
+        internal static ModelObject Find(int id)
+        {
+            return Objects.Find(o => o.Identifier.ID == id);
+        }
+
+        // The stored object, as a copy whose points are in the current plane.
+        internal static ModelObject Selected(int id)
+        {
+            ModelObject stored = Find(id);
+            if (stored == null)
+            {
+                return null;
+            }
+            ModelObject copy = stored.Copy();
+            copy.Transform(Plane.TransformationMatrixToLocal);
+            return copy;
+        }
+
+        // The direction a matrix gives a vector (its translation left out).
+        internal static Vector Turn(Matrix matrix, Point vector)
+        {
+            return new Vector(matrix.Transform(vector) - matrix.Origin);
+        }
+    }
+
+    public class ModelHandler
+    {
+        public bool Open(string modelFolder)
+        {
+            Model.Folder = Path.GetFullPath(modelFolder);
+            Model.Objects.Clear();
+            Model.Assemblies.Clear();
+            Model.NextId = 1;
+            Model.Plane = new TransformationPlane();
+            return Directory.Exists(modelFolder);
         }
     }
 
@@ -47,39 +92,60 @@ namespace Tekla.Structures.Model
     {
         public TransformationPlane GetCurrentTransformationPlane()
         {
-            throw new NotImplementedException();
+            return Model.Plane;
         }
 
         public bool SetCurrentTransformationPlane(TransformationPlane plane)
         {
-            throw new NotImplementedException();
+            Model.Plane = plane;
+            return true;
         }
     }
 
+    // A work plane: origin and axes in global coordinates, the axes made orthonormal (Z = X x Y).
     public class TransformationPlane
     {
-        public TransformationPlane()
+        private readonly Point origin;
+        private readonly Vector axisX;
+        private readonly Vector axisY;
+        private readonly Vector axisZ;
+
+        public TransformationPlane() : this(new Point(), new Vector(1.0, 0.0, 0.0), new Vector(0.0, 1.0, 0.0))
         {
         }
 
-        public TransformationPlane(CoordinateSystem coordinateSystem)
+        public TransformationPlane(CoordinateSystem coordinateSystem) : this(coordinateSystem.Origin, coordinateSystem.AxisX, coordinateSystem.AxisY)
         {
-            throw new NotImplementedException();
         }
 
         public TransformationPlane(Point origin, Vector axisX, Vector axisY)
         {
-            throw new NotImplementedException();
+            this.origin = new Point(origin);
+            this.axisX = new Vector(axisX);
+            this.axisX.Normalize();
+            axisZ = this.axisX.Cross(axisY);
+            axisZ.Normalize();
+            this.axisY = axisZ.Cross(this.axisX);
         }
 
         public Matrix TransformationMatrixToGlobal
         {
-            get { throw new NotImplementedException(); }
+            get { return new Matrix { Origin = new Point(origin), AxisX = new Vector(axisX), AxisY = new Vector(axisY), AxisZ = new Vector(axisZ) }; }
         }
 
         public Matrix TransformationMatrixToLocal
         {
-            get { throw new NotImplementedException(); }
+            get
+            {
+                Vector o = new Vector(origin);
+                return new Matrix
+                {
+                    Origin = new Point(-axisX.Dot(o), -axisY.Dot(o), -axisZ.Dot(o)),
+                    AxisX = new Vector(axisX.X, axisY.X, axisZ.X),
+                    AxisY = new Vector(axisX.Y, axisY.Y, axisZ.Y),
+                    AxisZ = new Vector(axisX.Z, axisY.Z, axisZ.Z)
+                };
+            }
         }
     }
 
@@ -87,75 +153,185 @@ namespace Tekla.Structures.Model
     {
         public ModelObjectEnumerator GetAllObjectsWithType(System.Type[] types)
         {
-            throw new NotImplementedException();
+            return new ModelObjectEnumerator(Model.Objects.Where(o => types.Any(t => t.IsInstanceOfType(o))).Select(o => Model.Selected(o.Identifier.ID)).ToList());
         }
     }
 
     public class ModelObjectEnumerator
     {
+        private readonly List<ModelObject> objects;
+        private int index = -1;
+
+        internal ModelObjectEnumerator(List<ModelObject> objects)
+        {
+            this.objects = objects;
+        }
+
         public bool MoveNext()
         {
-            throw new NotImplementedException();
+            return ++index < objects.Count;
         }
 
         public ModelObject Current
         {
-            get { throw new NotImplementedException(); }
+            get { return objects[index]; }
         }
     }
 
+    // A model object; the model stores a copy of it in global coordinates (Insert, Modify) and answers from that copy.
     public abstract class ModelObject
     {
         public Identifier Identifier { get; set; }
+        internal Dictionary<string, string> UserProperties = new Dictionary<string, string>();
 
         protected ModelObject()
         {
             Identifier = new Identifier(0);
         }
 
+        // The part a cut plane or boolean part belongs to.
+        internal virtual ModelObject Owner
+        {
+            get { return null; }
+        }
+
+        internal virtual ModelObject Copy()
+        {
+            ModelObject copy = (ModelObject)MemberwiseClone();
+            copy.Identifier = new Identifier(Identifier.ID);
+            return copy;
+        }
+
+        // Moves the object's points by the matrix.
+        internal virtual void Transform(Matrix matrix)
+        {
+        }
+
+        // Completes the stored (global) copy; false when it can't be stored.
+        internal virtual bool Settle(ModelObject stored)
+        {
+            return Owner == null || Model.Find(Owner.Identifier.ID) != null;
+        }
+
+        private ModelObject Stored()
+        {
+            ModelObject stored = Copy();
+            stored.Transform(Model.Plane.TransformationMatrixToGlobal);
+            return Settle(stored) ? stored : null;
+        }
+
         public virtual bool Insert()
         {
-            throw new NotImplementedException();
+            ModelObject stored = Stored();
+            if (stored == null)
+            {
+                return false;
+            }
+            stored.UserProperties = new Dictionary<string, string>();
+            Identifier = new Identifier(Model.NextId++);
+            stored.Identifier = new Identifier(Identifier.ID);
+            Model.Objects.Add(stored);
+            return true;
         }
 
         public virtual bool Modify()
         {
-            throw new NotImplementedException();
+            ModelObject old = Model.Find(Identifier.ID);
+            ModelObject stored = old == null ? null : Stored();
+            if (stored == null)
+            {
+                return false;
+            }
+            stored.UserProperties = old.UserProperties;
+            Model.Objects[Model.Objects.IndexOf(old)] = stored;
+            return true;
         }
 
         public virtual bool Delete()
         {
-            throw new NotImplementedException();
+            int id = Identifier.ID;
+            if (Model.Objects.RemoveAll(o => o.Identifier.ID == id) == 0)
+            {
+                return false;
+            }
+            Model.Objects.RemoveAll(o => o.Owner != null && o.Owner.Identifier.ID == id);
+            foreach (Assembly assembly in Model.Assemblies.ToList())
+            {
+                assembly.Secondaries.Remove(id);
+                if (assembly.MainId == id)
+                {
+                    Model.Assemblies.Remove(assembly);
+                    Model.Assemblies.ForEach(a => a.SubAssemblies.Remove(assembly));
+                }
+            }
+            return true;
         }
 
         public virtual bool Select()
         {
-            throw new NotImplementedException();
+            ModelObject selected = Model.Selected(Identifier.ID);
+            if (selected == null || selected.GetType() != GetType())
+            {
+                return false;
+            }
+            for (System.Type type = GetType(); type != null; type = type.BaseType)
+            {
+                foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    field.SetValue(this, field.GetValue(selected));
+                }
+            }
+            return true;
         }
 
         public virtual CoordinateSystem GetCoordinateSystem()
         {
-            throw new NotImplementedException();
+            return new CoordinateSystem();
         }
 
         public bool GetReportProperty(string name, ref string value)
         {
-            throw new NotImplementedException();
+            Part part = Model.Find(Identifier.ID) as Part;
+            if (part == null || name != "PROFILE")
+            {
+                return false;
+            }
+            value = part.Profile.ProfileString;
+            return true;
         }
 
         public bool GetReportProperty(string name, ref double value)
         {
-            throw new NotImplementedException();
+            Part part = Model.Find(Identifier.ID) as Part;
+            if (part == null || name != "WIDTH")
+            {
+                return false;
+            }
+            value = part.Width();
+            return true;
         }
 
         public bool SetUserProperty(string name, string value)
         {
-            throw new NotImplementedException();
+            ModelObject stored = Model.Find(Identifier.ID);
+            if (stored == null)
+            {
+                return false;
+            }
+            stored.UserProperties[name] = value;
+            return true;
         }
 
         public bool GetUserProperty(string name, ref string value)
         {
-            throw new NotImplementedException();
+            ModelObject stored = Model.Find(Identifier.ID);
+            string found;
+            if (stored == null || !stored.UserProperties.TryGetValue(name, out found))
+            {
+                return false;
+            }
+            value = found;
+            return true;
         }
     }
 
@@ -223,6 +399,44 @@ namespace Tekla.Structures.Model
             Finish = "";
         }
 
+        internal override ModelObject Copy()
+        {
+            Part copy = (Part)base.Copy();
+            copy.PartNumber = new NumberingSeries { Prefix = PartNumber.Prefix, StartNumber = PartNumber.StartNumber };
+            copy.AssemblyNumber = new NumberingSeries { Prefix = AssemblyNumber.Prefix, StartNumber = AssemblyNumber.StartNumber };
+            copy.Material = new Material { MaterialString = Material.MaterialString };
+            copy.Profile = new Profile { ProfileString = Profile.ProfileString };
+            copy.Position = new Position { Depth = Position.Depth };
+            return copy;
+        }
+
+        // The numbers written in the profile string ("500*300" → 500, 300; "PL200" → 200).
+        internal double[] ProfileNumbers()
+        {
+            return Regex.Matches(Profile.ProfileString ?? "", @"\d+(\.\d+)?").Cast<Match>().Select(m => double.Parse(m.Value, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+        }
+
+        // The part's prism without its boolean cuts.
+        internal abstract PartShape Prism();
+
+        internal abstract double Width();
+
+        // The prism less the operative parts of the part's boolean parts that are parallel to it.
+        internal PartShape Shape()
+        {
+            PartShape shape = Prism();
+            foreach (BooleanPart cut in Model.Objects.OfType<BooleanPart>().Where(b => b.Owner.Identifier.ID == Identifier.ID))
+            {
+                PartShape operative = cut.OperativePart.Prism();
+                if (Math.Abs(Math.Abs(operative.W.Dot(shape.W)) - 1.0) < 1e-6)
+                {
+                    PathsD clip = new PathsD(operative.Regions.SelectMany(r => r).Select(loop => new PathD(loop.Select(p => shape.Flat(operative.At(p, 0.0))))));
+                    shape.Subtract(clip);
+                }
+            }
+            return shape;
+        }
+
         public Solid GetSolid()
         {
             return GetSolid(Solid.SolidCreationTypeEnum.NORMAL);
@@ -230,12 +444,39 @@ namespace Tekla.Structures.Model
 
         public Solid GetSolid(Solid.SolidCreationTypeEnum type)
         {
-            throw new NotImplementedException();
+            Part stored = Model.Find(Identifier.ID) as Part;
+            return stored == null ? null : stored.Shape().ToSolid(Model.Plane.TransformationMatrixToLocal);
         }
 
+        public override CoordinateSystem GetCoordinateSystem()
+        {
+            Part stored = Model.Find(Identifier.ID) as Part;
+            if (stored == null)
+            {
+                return new CoordinateSystem();
+            }
+            CoordinateSystem global = stored.GlobalSystem();
+            Matrix toLocal = Model.Plane.TransformationMatrixToLocal;
+            return new CoordinateSystem(toLocal.Transform(global.Origin), Model.Turn(toLocal, global.AxisX), Model.Turn(toLocal, global.AxisY));
+        }
+
+        internal abstract CoordinateSystem GlobalSystem();
+
+        // The part's assembly: the one it is the main part or a secondary of; a part starts as the main part of its own.
         public Assembly GetAssembly()
         {
-            throw new NotImplementedException();
+            int id = Identifier.ID;
+            if (Model.Find(id) == null)
+            {
+                return null;
+            }
+            Assembly assembly = Model.Assemblies.Find(a => a.MainId == id || a.Secondaries.Contains(id));
+            if (assembly == null)
+            {
+                assembly = new Assembly { MainId = id };
+                Model.Assemblies.Add(assembly);
+            }
+            return assembly;
         }
     }
 
@@ -254,6 +495,51 @@ namespace Tekla.Structures.Model
         {
             StartPoint = startPoint;
             EndPoint = endPoint;
+        }
+
+        internal override ModelObject Copy()
+        {
+            Beam copy = (Beam)base.Copy();
+            copy.StartPoint = new Point(StartPoint);
+            copy.EndPoint = new Point(EndPoint);
+            return copy;
+        }
+
+        internal override void Transform(Matrix matrix)
+        {
+            StartPoint = matrix.Transform(StartPoint);
+            EndPoint = matrix.Transform(EndPoint);
+        }
+
+        // Origin at the start, X along the beam, Y the global Z made perpendicular to X (global X for a vertical beam).
+        internal override CoordinateSystem GlobalSystem()
+        {
+            Vector axisX = new Vector(EndPoint - StartPoint);
+            Vector direction = new Vector(axisX);
+            direction.Normalize();
+            Vector up = Math.Abs(Math.Abs(direction.Z) - 1.0) < 1e-9 ? new Vector(1.0, 0.0, 0.0) : new Vector(0.0, 0.0, 1.0);
+            Vector axisY = new Vector(up - direction * direction.Dot(up));
+            axisY.Normalize();
+            return new CoordinateSystem(new Point(StartPoint), axisX, axisY);
+        }
+
+        // The section (height along Y, width along Z) centred on the reference line, swept from start to end.
+        internal override PartShape Prism()
+        {
+            CoordinateSystem system = GlobalSystem();
+            double[] size = ProfileNumbers();
+            double h = size[0] / 2.0;
+            double w = (size.Length > 1 ? size[1] : size[0]) / 2.0;
+            Vector axisX = new Vector(system.AxisX);
+            double length = axisX.Normalize();
+            PathD section = new PathD { new PointD(-h, -w), new PointD(h, -w), new PointD(h, w), new PointD(-h, w) };
+            return new PartShape(system.Origin, system.AxisY, axisX.Cross(system.AxisY), 0.0, length, section);
+        }
+
+        internal override double Width()
+        {
+            double[] size = ProfileNumbers();
+            return size.Length > 1 ? size[1] : size[0];
         }
     }
 
@@ -289,6 +575,9 @@ namespace Tekla.Structures.Model
     {
         public Contour Contour { get; set; }
 
+        // The plate's normal (Newell's, turned towards the +Z of the work plane of its Insert or Modify).
+        internal Vector Normal;
+
         public ContourPlate()
         {
             Contour = new Contour();
@@ -298,6 +587,164 @@ namespace Tekla.Structures.Model
         {
             Contour.ContourPoints.Add(point);
             return true;
+        }
+
+        internal override ModelObject Copy()
+        {
+            ContourPlate copy = (ContourPlate)base.Copy();
+            copy.Contour = new Contour();
+            foreach (Point point in Contour.ContourPoints)
+            {
+                copy.Contour.ContourPoints.Add(new ContourPoint(point, (point as ContourPoint)?.Chamfer));
+            }
+            return copy;
+        }
+
+        internal override void Transform(Matrix matrix)
+        {
+            ArrayList points = new ArrayList();
+            foreach (Point point in Contour.ContourPoints)
+            {
+                points.Add(new ContourPoint(matrix.Transform(point), (point as ContourPoint)?.Chamfer));
+            }
+            Contour.ContourPoints = points;
+            if (Normal != null)
+            {
+                Normal = Model.Turn(matrix, Normal);
+            }
+        }
+
+        internal override bool Settle(ModelObject stored)
+        {
+            List<Point> points = ((ContourPlate)stored).Contour.ContourPoints.Cast<Point>().ToList();
+            Vector normal = new Vector();
+            for (int i = 0; i < points.Count; i++)
+            {
+                Point a = points[i];
+                Point b = points[(i + 1) % points.Count];
+                normal = new Vector(normal.X + (a.Y - b.Y) * (a.Z + b.Z), normal.Y + (a.Z - b.Z) * (a.X + b.X), normal.Z + (a.X - b.X) * (a.Y + b.Y));
+            }
+            if (points.Count < 3 || normal.Normalize() < 1e-9)
+            {
+                return false;
+            }
+            ((ContourPlate)stored).Normal = normal.Dot(Model.Plane.TransformationMatrixToGlobal.AxisZ) < -1e-9 ? normal * -1.0 : normal;
+            return true;
+        }
+
+        // Origin at the first contour point, X towards the second, Z the normal.
+        internal override CoordinateSystem GlobalSystem()
+        {
+            Point origin = Contour.ContourPoints[0] as Point;
+            Vector axisX = new Vector((Contour.ContourPoints[1] as Point) - origin);
+            axisX.Normalize();
+            return new CoordinateSystem(new Point(origin), axisX, Normal.Cross(axisX));
+        }
+
+        // The contour swept by the thickness: FRONT on the normal's side, BEHIND on the other, MIDDLE centred.
+        internal override PartShape Prism()
+        {
+            CoordinateSystem system = GlobalSystem();
+            double[] size = ProfileNumbers();
+            double t = size.Length > 0 ? size[0] : 0.0;
+            double z0 = Position.Depth == Position.DepthEnum.FRONT ? 0.0 : Position.Depth == Position.DepthEnum.BEHIND ? -t : -t / 2.0;
+            PartShape shape = new PartShape(system.Origin, system.AxisX, system.AxisY, z0, z0 + t, new PathD());
+            shape.Regions[0][0].AddRange(Contour.ContourPoints.Cast<Point>().Select(shape.Flat));
+            return shape;
+        }
+
+        // The smaller extent of the plate in its own plane.
+        internal override double Width()
+        {
+            PartShape shape = Prism();
+            PathD outline = shape.Regions[0][0];
+            return Math.Min(outline.Max(p => p.x) - outline.Min(p => p.x), outline.Max(p => p.y) - outline.Min(p => p.y));
+        }
+    }
+
+    // A part's solid as a prism: regions (outline and holes, 2D in the plane of U and V) swept along W from Z0 to Z1.
+    internal class PartShape
+    {
+        public Point O;
+        public Vector U;
+        public Vector V;
+        public Vector W;
+        public double Z0;
+        public double Z1;
+        public List<PathsD> Regions = new List<PathsD>();
+
+        public PartShape(Point origin, Vector u, Vector v, double z0, double z1, PathD outline)
+        {
+            O = origin;
+            U = new Vector(u);
+            V = new Vector(v);
+            U.Normalize();
+            V.Normalize();
+            W = U.Cross(V);
+            Z0 = z0;
+            Z1 = z1;
+            Regions.Add(new PathsD { outline });
+        }
+
+        public Point At(PointD point, double z)
+        {
+            return O + U * point.x + V * point.y + W * z;
+        }
+
+        public PointD Flat(Point point)
+        {
+            Vector offset = new Vector(point - O);
+            return new PointD(offset.Dot(U), offset.Dot(V));
+        }
+
+        public void Subtract(PathsD clip)
+        {
+            ClipperD clipper = new ClipperD(4);
+            clipper.AddSubject(new PathsD(Regions.SelectMany(r => r)));
+            clipper.AddClip(clip);
+            PolyTreeD tree = new PolyTreeD();
+            clipper.Execute(ClipType.Difference, FillRule.EvenOdd, tree);
+            Regions.Clear();
+            Collect(tree);
+        }
+
+        private void Collect(PolyPathD node)
+        {
+            foreach (PolyPathD outer in node)
+            {
+                PathsD region = new PathsD { outer.Polygon };
+                foreach (PolyPathD hole in outer)
+                {
+                    region.Add(hole.Polygon);
+                    Collect(hole);
+                }
+                Regions.Add(region);
+            }
+        }
+
+        // The faces (bottom, top and sides of every region, loops turned outwards) in the coordinates the matrix gives.
+        public Solid ToSolid(Matrix matrix)
+        {
+            Solid solid = new Solid();
+            foreach (PathsD region in Regions)
+            {
+                List<PathD> loops = region.Select((loop, i) => Clipper.IsPositive(loop) == (i == 0) ? loop : new PathD(Enumerable.Reverse(loop))).ToList();
+                solid.Faces.Add(loops.Select(loop => Enumerable.Reverse(loop).Select(p => matrix.Transform(At(p, Z0))).ToList()).ToList());
+                solid.Faces.Add(loops.Select(loop => loop.Select(p => matrix.Transform(At(p, Z1))).ToList()).ToList());
+                foreach (PathD loop in loops)
+                {
+                    for (int i = 0; i < loop.Count; i++)
+                    {
+                        PointD a = loop[i];
+                        PointD b = loop[(i + 1) % loop.Count];
+                        solid.Faces.Add(new List<List<Point>> { new List<Point> { At(a, Z0), At(b, Z0), At(b, Z1), At(a, Z1) }.Select(matrix.Transform).ToList() });
+                    }
+                }
+            }
+            List<Point> vertices = solid.Faces.SelectMany(f => f).SelectMany(l => l).ToList();
+            solid.MinimumPoint = new Point(vertices.Min(p => p.X), vertices.Min(p => p.Y), vertices.Min(p => p.Z));
+            solid.MaximumPoint = new Point(vertices.Max(p => p.X), vertices.Max(p => p.Y), vertices.Max(p => p.Z));
+            return solid;
         }
     }
 
@@ -325,6 +772,7 @@ namespace Tekla.Structures.Model
         }
     }
 
+    // Cuts its father part by its operative part (a copy of it, in global coordinates, is kept at Insert).
     public class BooleanPart : ModelObject
     {
         public ModelObject Father { get; set; }
@@ -334,6 +782,34 @@ namespace Tekla.Structures.Model
         {
             OperativePart = part;
             return part != null;
+        }
+
+        internal override ModelObject Owner
+        {
+            get { return Father; }
+        }
+
+        internal override bool Settle(ModelObject stored)
+        {
+            Part operative = OperativePart == null ? null : Model.Find(OperativePart.Identifier.ID) as Part;
+            if (operative == null || !base.Settle(stored))
+            {
+                return false;
+            }
+            ((BooleanPart)stored).OperativePart = (Part)operative.Copy();
+            return true;
+        }
+
+        internal override ModelObject Copy()
+        {
+            BooleanPart copy = (BooleanPart)base.Copy();
+            copy.OperativePart = (Part)OperativePart?.Copy();
+            return copy;
+        }
+
+        internal override void Transform(Matrix matrix)
+        {
+            OperativePart?.Transform(matrix);
         }
     }
 
@@ -346,33 +822,77 @@ namespace Tekla.Structures.Model
         {
             Plane = new Plane();
         }
+
+        internal override ModelObject Owner
+        {
+            get { return Father; }
+        }
+
+        internal override ModelObject Copy()
+        {
+            CutPlane copy = (CutPlane)base.Copy();
+            copy.Plane = new Plane { Origin = new Point(Plane.Origin), AxisX = new Vector(Plane.AxisX), AxisY = new Vector(Plane.AxisY) };
+            return copy;
+        }
+
+        internal override void Transform(Matrix matrix)
+        {
+            Plane = new Plane { Origin = matrix.Transform(Plane.Origin), AxisX = Model.Turn(matrix, Plane.AxisX), AxisY = Model.Turn(matrix, Plane.AxisY) };
+        }
     }
 
+    // An assembly (cast unit): its main part, its secondary parts and its sub-assemblies; changes take effect at once.
     public class Assembly : ModelObject
     {
+        internal int MainId;
+        internal List<int> Secondaries = new List<int>();
+        internal List<Assembly> SubAssemblies = new List<Assembly>();
+
         public ModelObject GetMainPart()
         {
-            throw new NotImplementedException();
+            return Model.Selected(MainId);
         }
 
         public ArrayList GetSecondaries()
         {
-            throw new NotImplementedException();
+            return new ArrayList(Secondaries.Select(Model.Selected).ToList());
         }
 
         public ArrayList GetSubAssemblies()
         {
-            throw new NotImplementedException();
+            return new ArrayList(SubAssemblies);
         }
 
         public bool Add(Part part)
         {
-            throw new NotImplementedException();
+            Assembly own = part.GetAssembly();
+            if (own == null || own == this)
+            {
+                return false;
+            }
+            if (own.MainId == part.Identifier.ID)
+            {
+                Model.Assemblies.Remove(own);
+                Model.Assemblies.ForEach(a => a.SubAssemblies.Remove(own));
+            }
+            own.Secondaries.Remove(part.Identifier.ID);
+            Secondaries.Add(part.Identifier.ID);
+            return true;
         }
 
         public bool Add(Assembly assembly)
         {
-            throw new NotImplementedException();
+            if (assembly == this || SubAssemblies.Contains(assembly))
+            {
+                return false;
+            }
+            SubAssemblies.Add(assembly);
+            return true;
+        }
+
+        public override bool Modify()
+        {
+            return Model.Assemblies.Contains(this);
         }
     }
 
@@ -394,14 +914,6 @@ namespace Tekla.Structures.Model
         public Tekla.Structures.Solid.FaceEnumerator GetFaceEnumerator()
         {
             return new Tekla.Structures.Solid.FaceEnumerator(Faces);
-        }
-    }
-
-    public class ModelHandler
-    {
-        public bool Open(string modelFolder)
-        {
-            throw new NotImplementedException();
         }
     }
 }

@@ -1,5 +1,8 @@
-// Stand-in for Tekla Structures' Tekla.Structures.Model.UI: temporary graphics and the picker.
+// Stand-in for Tekla Structures' Tekla.Structures.Model.UI: temporary graphics, the picker and the selection.
 using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
 using Tekla.Structures.Geometry3d;
 
 namespace Tekla.Structures.Model.UI
@@ -51,14 +54,17 @@ namespace Tekla.Structures.Model.UI
     // The user's selection in the model.
     public class ModelObjectSelector
     {
+        private static List<int> selection = new List<int>();
+
         public ModelObjectEnumerator GetSelectedObjects()
         {
-            throw new NotImplementedException();
+            return new ModelObjectEnumerator(selection.Select(Model.Selected).Where(o => o != null).ToList());
         }
 
-        public bool Select(System.Collections.ArrayList objects)
+        public bool Select(ArrayList objects)
         {
-            throw new NotImplementedException();
+            selection = objects.Cast<ModelObject>().Select(o => o.Identifier.ID).ToList();
+            return true;
         }
     }
 }

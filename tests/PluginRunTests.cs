@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Tekla.Structures.Geometry3d;
+using Tekla.Structures.Model;
+using Tekla.Structures.Plugins;
+using Xunit;
+
+// The model and the console are one per process: tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public class PluginRunTests
+{
+    // The dialog's values for a 1200 wide slab: class list 7, blocks 100 high, start 50, inside 200, end 100, notch 200.
+    private static readonly Dictionary<string, string> Values = new Dictionary<string, string>
+    {
+        { "top_1", "7" }, { "top_4", "100" }, { "top_5", "100" }, { "col1_row1", "100" }, { "bottom_left_1", "50" },
+        { "bottom_left_2", "0" }, { "bottom_right_1", "50" }, { "bottom_right_2", "200" }, { "bottom_right_3", "100" },
+        { "bottom_right_4", "200" }, { "bottom_right_option", "0" }, { "numbering_1", "BB" }, { "numbering_2", "3" },
+        { "numbering_3", "BA" }, { "numbering_4", "4" }, { "material", "C30/37" }, { "attr_1", "BLOCK" }, { "attr_2", "5" },
+        { "attr_3", "site cast" }, { "attr_4", "smooth" }
+    };
+
+    private ContourPlate slab;
+    private string prompts;
+
+    // A 1200 x 6000 slab (bottom at 0, 200 thick) over two beams 300 wide at its ends, tops at beamTop; runs the
+    // plug-in on the slab with the values changed as given ("name=value") and answers the blocks it inserted.
+    private List<ContourPlate> Run(string beamClass, double beamTop, params string[] changes)
+    {
+        new ModelHandler().Open(Path.GetTempPath());
+        slab = new ContourPlate { Name = "SLAB", Class = "1" };
+        slab.Profile.ProfileString = "PL200";
+        slab.Position.Depth = Position.DepthEnum.FRONT;
+        foreach (Point point in new[] { new Point(0, 0, 0), new Point(1200, 0, 0), new Point(1200, 6000, 0), new Point(0, 6000, 0) })
+        {
+            slab.AddContourPoint(new ContourPoint(point, null));
+        }
+        slab.Insert();
+        foreach (double y in new[] { 150.0, 5850.0 })
+        {
+            Beam beam = new Beam(new Point(-600, y, beamTop - 250), new Point(1800, y, beamTop - 250)) { Class = beamClass };
+            beam.Profile.ProfileString = "500*300";
+            beam.Insert();
+        }
+        Dictionary<string, string> values = new Dictionary<string, string>(Values);
+        foreach (string change in changes)
+        {
+            values[change.Split('=')[0]] = change.Split('=')[1];
+        }
+        TextWriter console = Console.Out;
+        StringWriter output = new StringWriter();
+        Console.SetOut(output);
+        try
+        {
+            return PluginHost.Run("CS_Slabs_with_bearing_blocks_Net_m058", values, slab).Objects.Cast<ContourPlate>().ToList();
+        }
+        finally
+        {
+            Console.SetOut(console);
+            prompts = output.ToString();
+        }
+    }
+
+    // The blocks' solids as "minX maxX minY maxY minZ maxZ", in order.
+    private static string[] Boxes(List<ContourPlate> blocks)
+    {
+        return blocks.Select(b => b.GetSolid()).Select(s => string.Join(" ", new[] { s.MinimumPoint.X, s.MaximumPoint.X, s.MinimumPoint.Y, s.MaximumPoint.Y, s.MinimumPoint.Z, s.MaximumPoint.Z }.Select(v => Math.Round(v).ToString())))
+            .OrderBy(b => b, StringComparer.Ordinal).ToArray();
+    }
+
+    [Fact]
+    public void BlocksGoAlongBothBearingEdgesAtTheOffsetsWithTheDialogsAttributesAsCastUnit()
+    {
+        List<ContourPlate> blocks = Run("7", -100);
+
+        Assert.Equal(new[]
+        {
+            "450 650 0 300 -100 0", "450 650 5700 6000 -100 0", "50 250 0 300 -100 0", "50 250 5700 6000 -100 0",
+            "850 1050 0 300 -100 0", "850 1050 5700 6000 -100 0"
+        }, Boxes(blocks));
+        foreach (ContourPlate block in blocks)
+        {
+            string comment = "";
+            block.GetUserProperty("KB_zapoln", ref comment);
+            Assert.Equal("PL100 C30/37 BLOCK 5 smooth site cast BB 3 BA 4", string.Join(" ", block.Profile.ProfileString, block.Material.MaterialString, block.Name,
+                block.Class, block.Finish, comment, block.PartNumber.Prefix, block.PartNumber.StartNumber, block.AssemblyNumber.Prefix, block.AssemblyNumber.StartNumber));
+            Assert.Equal(slab.Identifier.ID, block.GetAssembly().GetMainPart().Identifier.ID);
+        }
+    }
+
+    [Fact]
+    public void DirectionOneRunsTheBlocksFromTheOtherEnd()
+    {
+        List<ContourPlate> blocks = Run("7", -100, "bottom_right_option=1");
+
+        Assert.Equal(new[]
+        {
+            "100 300 0 300 -100 0", "100 300 5700 6000 -100 0", "500 700 0 300 -100 0", "500 700 5700 6000 -100 0",
+            "900 1100 0 300 -100 0", "900 1100 5700 6000 -100 0"
+        }, Boxes(blocks));
+    }
+
+    [Fact]
+    public void BlocksJoinTheSlabAsSubAssemblies()
+    {
+        List<ContourPlate> blocks = Run("7", -100, "bottom_left_2=1");
+
+        Assert.Equal(6, blocks.Count);
+        Assert.Equal(blocks.Select(b => b.GetAssembly()), slab.GetAssembly().GetSubAssemblies().Cast<Assembly>());
+        Assert.All(blocks, b => Assert.Equal(b.Identifier.ID, b.GetAssembly().GetMainPart().Identifier.ID));
+    }
+
+    [Fact]
+    public void BeamsOfAnUnlistedClassOrBeyondTheLevelLimitGiveNoBearing()
+    {
+        Assert.Empty(Run("3", -100));
+        Assert.Contains("prompt: No bearing found for the slab", prompts);
+        Assert.Empty(Run("7", -100, "top_4=50"));
+        Assert.Contains("prompt: No bearing found for the slab", prompts);
+    }
+
+    [Fact]
+    public void UnsetOffsetsGiveThePromptWithTheProfile()
+    {
+        foreach (string unset in new[] { "bottom_right_1=", "bottom_right_2=", "bottom_right_4=" })
+        {
+            Assert.Empty(Run("7", -100, unset));
+            Assert.Contains("prompt: No entry in the section table file and no offsets given for profile PL200", prompts);
+        }
+    }
+}
