@@ -1,21 +1,70 @@
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CS_Slabs_with_bearing_blocks_Net_m058;
+using Tekla.Structures.Model;
 using Xunit;
 
 public class SectionTableTests
 {
     [Fact]
-    public void CatalogFindsTheEntryForAProfileAndWidth()
+    public void CatalogTakesTheSmallestSizeNotUnderTheWidth()
     {
         string path = Path.GetTempFileName();
-        File.WriteAllLines(path, new[] { "hc200 1200 100 150 400 150 120", "HC200 2400 50 100 500 100 60" });
+        File.WriteAllLines(path, new[] { "HC200 2400 50 100 500 100 60", "hc200 1200 100 150 400 150 120", "HC265 1000 10 20 30" });
         SectionCatalog catalog = new SectionCatalog(path);
 
-        SectionEntry entry = catalog.FindEntry("HC200", 1200);
+        SectionEntry entry = catalog.FindEntry("HC200", 1000);
 
         Assert.True(catalog.IsLoaded());
         Assert.Equal(1200, entry.GetSize());
         Assert.Equal(new double[] { 100, 400, 120 }, entry.GetValues());
         Assert.Equal(new double[] { 150, 150 }, entry.GetCounts());
-        Assert.Null(catalog.FindEntry("HC265", 1200));
+        Assert.Equal(1200, catalog.FindEntry("HC200", 1200).GetSize());
+        Assert.Equal(2400, catalog.FindEntry("HC200", 1201).GetSize());
+        Assert.Null(catalog.FindEntry("HC200", 2500));
+        Assert.Null(catalog.FindEntry("HC320", 1000));
+    }
+
+    [Fact]
+    public void TableWrittenFromTheGridReadsBackWithAnEmptyWidthCarriedOn()
+    {
+        DataGridView grid = new DataGridView { AllowUserToAddRows = false };
+        for (int i = 0; i < 9; i++)
+        {
+            grid.Columns.Add("Column" + i, "");
+        }
+        grid.Rows.Add("hc200", "1200", "100", "150", "400", null, "120", null, null);
+        grid.Rows.Add("HC265", "2400", "50", "100", "60", "80");
+        string path = Path.GetTempFileName();
+
+        DataFileIO.WriteRows(path, grid.Rows);
+        SectionCatalog catalog = new SectionCatalog(path);
+
+        SectionEntry entry = catalog.FindEntry("HC200", 1200);
+        Assert.Equal(new[] { "hc200 1200 100 150 400  120", "HC265 2400 50 100 60 80" }, File.ReadAllLines(path));
+        Assert.Equal(new double[] { 100, 520 }, entry.GetValues());
+        Assert.Equal(new double[] { 150 }, entry.GetCounts());
+        Assert.Equal(new double[] { 50, 60, 50 }, catalog.FindEntry("HC265", 2400).GetValues());
+        Assert.Equal(new double[] { 100, 80 }, catalog.FindEntry("HC265", 2400).GetCounts());
+    }
+
+    [Fact]
+    public void LongFileNameIsKeptInFiveAttributes()
+    {
+        new ModelHandler().Open(Path.GetTempPath());
+        string name = "/" + string.Concat(Enumerable.Range(0, 36).Select(i => "folder" + i + "/")) + "table.dat";
+        using (CSSlabswithbearingblocksNetm058Form form = new CSSlabswithbearingblocksNetm058Form())
+        {
+            MethodInfo store = typeof(CSSlabswithbearingblocksNetm058Form).GetMethod("store_file_name", BindingFlags.NonPublic | BindingFlags.Instance);
+            MethodInfo read = typeof(CSSlabswithbearingblocksNetm058Form).GetMethod("read_file_name", BindingFlags.NonPublic | BindingFlags.Instance);
+
+            store.Invoke(form, new object[] { name });
+
+            string[] parts = Enumerable.Range(1, 5).Select(i => form.GetAttributeValue<string>((Control)typeof(CSSlabswithbearingblocksNetm058Form).GetField("TextBox_file_part_" + i, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form))).ToArray();
+            Assert.Equal(new[] { 79, 79, 79, 79, 8 }, parts.Select(p => p.Length));
+            Assert.Equal(name, read.Invoke(form, null));
+        }
     }
 }

@@ -281,13 +281,13 @@ static class ResourceStringTable
 		{ 31031, "tableLayoutPanel_OkApplyModifyGetOnOffCancel" },
 		{ 31044, "CS Slabs with bearing blocks" },
 		{ 31080, "CSSlabswithbearingblocksNetm058Form" },
-		{ 31113, "CS Slabs with bearing blocks" },
+		{ 31113, "Version:" },
 		{ 31132, "label4" },
 		{ 31148, "label_Version" },
 		{ 31167, "label3" },
 		{ 31198, "pictureBox1" },
 		{ 31205, "pictureBox1.Image" },
-		{ 31215, "Bearing blocks for precast slabs on beams" },
+		{ 31215, "CS Slabs" },
 	};
 
 	public static string LookupString(int id)

@@ -489,7 +489,7 @@ namespace CS_Slabs_with_bearing_blocks_Net_m058
         {
             if (dataGridView1.CurrentCell == null) return;
             int column = dataGridView1.CurrentCell.ColumnIndex;
-            if (column == dataGridView1.Columns.Count - 1)
+            if (column % 2 == 1)
                 column--;
 
             if (column < 2) { MessageBox.Show(loc.GetText(ResourceStringTable.LookupString(26704))); return; }
