@@ -23,6 +23,7 @@ public class PluginRunTests
     };
 
     private ContourPlate slab;
+    private Point[] corners = { new Point(0, 0, 0), new Point(1200, 0, 0), new Point(1200, 6000, 0), new Point(0, 6000, 0) };
     private string prompts;
 
     // A 1200 x 6000 slab (bottom at 0, 200 thick) over two beams 300 wide at its ends, tops at beamTop; runs the
@@ -33,7 +34,7 @@ public class PluginRunTests
         slab = new ContourPlate { Name = "SLAB", Class = "1" };
         slab.Profile.ProfileString = "PL200";
         slab.Position.Depth = Position.DepthEnum.FRONT;
-        foreach (Point point in new[] { new Point(0, 0, 0), new Point(1200, 0, 0), new Point(1200, 6000, 0), new Point(0, 6000, 0) })
+        foreach (Point point in corners)
         {
             slab.AddContourPoint(new ContourPoint(point, null));
         }
@@ -88,6 +89,18 @@ public class PluginRunTests
                 block.Class, block.Finish, comment, block.PartNumber.Prefix, block.PartNumber.StartNumber, block.AssemblyNumber.Prefix, block.AssemblyNumber.StartNumber));
             Assert.Equal(slab.Identifier.ID, block.GetAssembly().GetMainPart().Identifier.ID);
         }
+    }
+
+    [Fact]
+    public void TheSectionTableFilesEntryForTheProfileAndTheNextWidthUpSpacesTheBlocks()
+    {
+        string file = Path.Combine(Path.GetTempPath(), "sections.dat");
+        File.WriteAllLines(file, new[] { "PL200 2400 10 10 10", "pl200 1500 100 300 400 250 150", "PL200 1000 5 5 5" });
+        corners = new[] { new Point(0, 6000, 0), new Point(0, 0, 0), new Point(1200, 0, 0), new Point(1200, 6000, 0) };
+
+        List<ContourPlate> blocks = Run("7", -100, "file_part_1=" + file);
+
+        Assert.Equal(new[] { "150 400 0 300 -100 0", "150 400 5700 6000 -100 0", "800 1100 0 300 -100 0", "800 1100 5700 6000 -100 0" }, Boxes(blocks));
     }
 
     [Fact]

@@ -45,11 +45,6 @@ namespace Tekla.Structures.Model
             return Selected(id.ID);
         }
 
-        public bool CommitChanges()
-        {
-            return true;
-        }
-
         internal static ModelObject Find(int id)
         {
             return Objects.Find(o => o.Identifier.ID == id);
@@ -853,11 +848,6 @@ namespace Tekla.Structures.Model
             return Model.Selected(MainId);
         }
 
-        public ArrayList GetSecondaries()
-        {
-            return new ArrayList(Secondaries.Select(Model.Selected).ToList());
-        }
-
         public ArrayList GetSubAssemblies()
         {
             return new ArrayList(SubAssemblies);
@@ -901,8 +891,7 @@ namespace Tekla.Structures.Model
         public enum SolidCreationTypeEnum
         {
             NORMAL,
-            FITTED,
-            RAW
+            FITTED
         }
 
         public Point MinimumPoint { get; set; }
