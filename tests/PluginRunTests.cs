@@ -41,7 +41,7 @@ public class PluginRunTests
         slab.Insert();
         foreach (double y in new[] { 150.0, 5850.0 })
         {
-            Beam beam = new Beam(new Point(-600, y, beamTop - 250), new Point(1800, y, beamTop - 250)) { Class = beamClass };
+            Beam beam = new Beam(new Point(-600, y, beamTop - 250), new Point(2100, y, beamTop - 250)) { Class = beamClass };
             beam.Profile.ProfileString = "500*300";
             beam.Insert();
         }
@@ -101,6 +101,20 @@ public class PluginRunTests
         List<ContourPlate> blocks = Run("7", -100, "file_part_1=" + file);
 
         Assert.Equal(new[] { "150 400 0 300 -100 0", "150 400 5700 6000 -100 0", "800 1100 0 300 -100 0", "800 1100 5700 6000 -100 0" }, Boxes(blocks));
+    }
+
+    [Fact]
+    public void ASlabWithSkewedSidesGetsBlocksAlongBothBearingEdges()
+    {
+        corners = new[] { new Point(300, 6000, 0), new Point(0, 0, 0), new Point(1200, 0, 0), new Point(1500, 6000, 0) };
+
+        List<ContourPlate> blocks = Run("7", -100);
+
+        Assert.Equal(new[]
+        {
+            "1235 1450 5700 6000 -100 0", "149 364 0 300 -100 0", "434 649 5700 6000 -100 0", "549 764 0 300 -100 0",
+            "834 1049 5700 6000 -100 0", "950 1165 0 300 -100 0"
+        }, Boxes(blocks));
     }
 
     [Fact]

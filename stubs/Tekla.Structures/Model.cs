@@ -697,8 +697,13 @@ namespace Tekla.Structures.Model
             ClipperD clipper = new ClipperD(4);
             clipper.AddSubject(new PathsD(Regions.SelectMany(r => r)));
             clipper.AddClip(clip);
+            PathsD rest = new PathsD();
+            clipper.Execute(ClipType.Difference, FillRule.EvenOdd, rest);
+            // Pieces thinner than the tolerance are dropped: the rest is shrunk by half of it and grown back.
+            ClipperD opening = new ClipperD(4);
+            opening.AddSubject(Clipper.InflatePaths(Clipper.InflatePaths(rest, -Point.EPSILON / 2.0, JoinType.Miter, EndType.Polygon, 2.0, 4), Point.EPSILON / 2.0, JoinType.Miter, EndType.Polygon, 2.0, 4));
             PolyTreeD tree = new PolyTreeD();
-            clipper.Execute(ClipType.Difference, FillRule.EvenOdd, tree);
+            opening.Execute(ClipType.Union, FillRule.NonZero, tree);
             Regions.Clear();
             Collect(tree);
         }
@@ -717,9 +722,13 @@ namespace Tekla.Structures.Model
             }
         }
 
-        // The faces (bottom, top and sides of every region, loops turned outwards) in the coordinates the matrix gives.
+        // The faces (bottom, top and sides of every region, loops turned outwards) in the coordinates the matrix gives; null when nothing is left.
         public Solid ToSolid(Matrix matrix)
         {
+            if (Regions.Count == 0)
+            {
+                return null;
+            }
             Solid solid = new Solid();
             foreach (PathsD region in Regions)
             {
