@@ -24,6 +24,7 @@ public class PluginRunTests
 
     private ContourPlate slab;
     private Point[] corners = { new Point(0, 0, 0), new Point(1200, 0, 0), new Point(1200, 6000, 0), new Point(0, 6000, 0) };
+    private Point[] opening;
     private string prompts;
 
     // A 1200 x 6000 slab (bottom at 0, 200 thick) over two beams 300 wide at its ends, tops at beamTop; runs the
@@ -39,6 +40,21 @@ public class PluginRunTests
             slab.AddContourPoint(new ContourPoint(point, null));
         }
         slab.Insert();
+        if (opening != null)
+        {
+            ContourPlate hole = new ContourPlate();
+            hole.Profile.ProfileString = "PL400";
+            hole.Position.Depth = Position.DepthEnum.FRONT;
+            foreach (Point point in opening)
+            {
+                hole.AddContourPoint(new ContourPoint(point, null));
+            }
+            hole.Insert();
+            BooleanPart cut = new BooleanPart { Father = slab };
+            cut.SetOperativePart(hole);
+            cut.Insert();
+            hole.Delete();
+        }
         foreach (double y in new[] { 150.0, 5850.0 })
         {
             Beam beam = new Beam(new Point(-600, y, beamTop - 250), new Point(2100, y, beamTop - 250)) { Class = beamClass };
@@ -115,6 +131,41 @@ public class PluginRunTests
             "1235 1450 5700 6000 -100 0", "149 364 0 300 -100 0", "434 649 5700 6000 -100 0", "549 764 0 300 -100 0",
             "834 1049 5700 6000 -100 0", "950 1165 0 300 -100 0"
         }, Boxes(blocks));
+    }
+
+    // The objects of the type in the model, as strings of the given form.
+    private static List<string> Describe<T>(Func<T, string> describe) where T : ModelObject
+    {
+        List<string> described = new List<string>();
+        ModelObjectEnumerator objects = new Model().GetModelObjectSelector().GetAllObjectsWithType(new[] { typeof(T) });
+        while (objects.MoveNext())
+        {
+            described.Add(describe((T)objects.Current));
+        }
+        return described;
+    }
+
+    [Fact]
+    public void AnOpeningInTheSlabIsCutOutOfTheBlockItCrosses()
+    {
+        opening = new[] { new Point(500, 200, -100), new Point(700, 200, -100), new Point(700, 400, -100), new Point(500, 400, -100) };
+
+        List<ContourPlate> blocks = Run("7", -100);
+
+        Assert.Equal(6, blocks.Count);
+        ContourPlate crossed = blocks.Single(b => Math.Round(b.GetSolid().MinimumPoint.X) == 450 && b.GetSolid().MaximumPoint.Y < 3000);
+        Assert.Equal(new[] { crossed.Identifier.ID + ": (650, 300, 0) (650, 200, 0) (500, 200, 0) (500, 300, 0)" },
+            Describe<BooleanPart>(b => b.Father.Identifier.ID + ": " + string.Join(" ", ((ContourPlate)b.OperativePart).Contour.ContourPoints.Cast<Point>())).Where(d => !d.StartsWith(slab.Identifier.ID + ":")));
+    }
+
+    [Fact]
+    public void TheSlopeCutsBothSidesOfEachBlockAndBlocksNotWiderThanTwiceItAreLeftOut()
+    {
+        Run("7", -100, "bottom_left_3=50");
+
+        Assert.Equal(new[] { "1050 1000", "1050 1000", "250 200", "250 200", "450 500", "450 500", "50 100", "50 100", "650 600", "650 600", "850 900", "850 900" },
+            Describe<CutPlane>(c => c.Plane.Origin.X + " " + Math.Round(c.Plane.Origin.X - 100 * c.Plane.AxisX.X / c.Plane.AxisX.Z)).OrderBy(d => d, StringComparer.Ordinal));
+        Assert.Empty(Run("7", -100, "bottom_left_3=100"));
     }
 
     [Fact]

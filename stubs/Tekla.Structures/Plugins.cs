@@ -100,6 +100,9 @@ namespace Tekla.Structures.Plugins
         // Raised when a dialog applies its values (Apply or OK), with the plug-in's name.
         public static event EventHandler<string> Applied;
 
+        // Raised after each run of an instance, whatever started it.
+        public static event EventHandler<PluginInstance> Ran;
+
         // An attribute set file: <model folder>/attributes/<set name>.<plug-in name>, one "name=value" line an attribute.
         public static string AttributeFile(string setName, string pluginName)
         {
@@ -191,6 +194,7 @@ namespace Tekla.Structures.Plugins
                 planes.SetCurrentTransformationPlane(plane);
                 instance.Objects = Tekla.Structures.Model.Model.Objects.Where(o => o.Identifier.ID >= firstId && o is Tekla.Structures.Model.Part).Select(o => Tekla.Structures.Model.Model.Selected(o.Identifier.ID)).ToList();
             }
+            Ran?.Invoke(null, instance);
         }
 
         // The plug-in class named so, among the loaded programs that use this API and the assemblies they reference.

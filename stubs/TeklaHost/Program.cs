@@ -16,6 +16,9 @@ namespace TeklaHost
     // The folder's model.txt holds one part a line ('#' starts a comment), points in global coordinates (mm):
     //   beam <name> <class> <profile> <material> x1 y1 z1 x2 y2 z2
     //   plate <name> <class> <profile> <material> x1 y1 z1 x2 y2 z2 x3 y3 z3 ... [depth=FRONT|BEHIND|MIDDLE]
+    //   cut <name of the part to cut> <class> <profile> <material> x1 y1 z1 x2 y2 z2 x3 y3 z3 ... [depth=FRONT|BEHIND|MIDDLE]
+    // A cut line cuts the named part with a plate such as a plate line gives (a boolean part). Runs have the model folder
+    // as the current directory.
     public static class Program
     {
         private const string PluginName = "CS_Slabs_with_bearing_blocks_Net_m058";
@@ -31,13 +34,15 @@ namespace TeklaHost
             try
             {
                 new ModelHandler().Open(words[0]);
-                List<Part> parts = File.ReadAllLines(Path.Combine(words[0], "model.txt")).Select(ReadPart).Where(p => p != null).ToList();
+                Directory.SetCurrentDirectory(words[0]);
+                List<Part> parts = File.ReadAllLines("model.txt").Select(ReadPart).Where(p => p != null).ToList();
                 Part part = parts.FirstOrDefault(p => p.Name == words[1]);
                 if (part == null)
                 {
                     Console.Error.WriteLine("no part named " + words[1]);
                     return 1;
                 }
+                PluginHost.Ran += (sender, instance) => Print(instance);
                 if (!args.Contains("--dialog"))
                 {
                     Run(words.Length > 2 ? words[2] : "applied", part);
@@ -57,7 +62,7 @@ namespace TeklaHost
             }
         }
 
-        // Inserts the part a line of model.txt describes; null for blank and comment lines.
+        // Inserts the part a line of model.txt describes; null for blank, comment and cut lines.
         private static Part ReadPart(string line)
         {
             string[] words = line.Split('#')[0].Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
@@ -84,15 +89,28 @@ namespace TeklaHost
             part.Class = words[2];
             part.Profile.ProfileString = words[3];
             part.Material.MaterialString = words[4];
+            if (words[0] != "cut")
+            {
+                part.Insert();
+                return part;
+            }
+            BooleanPart cut = new BooleanPart { Father = Enumerate(typeof(Part)).OfType<Part>().First(p => p.Name == words[1]) };
             part.Insert();
-            return part;
+            cut.SetOperativePart(part);
+            cut.Insert();
+            part.Delete();
+            return null;
         }
 
-        // Runs the plug-in on the part with the values of the attribute set and prints what the run inserted.
+        // Runs the plug-in on the part with the values of the attribute set.
         private static void Run(string setName, Part part)
         {
-            Dictionary<string, string> values = PluginHost.ReadAttributes(PluginHost.AttributeFile(setName, PluginName));
-            PluginInstance instance = PluginHost.Run(PluginName, values, part);
+            PluginHost.Run(PluginName, PluginHost.ReadAttributes(PluginHost.AttributeFile(setName, PluginName)), part);
+        }
+
+        // Prints what a run of the plug-in inserted.
+        private static void Print(PluginInstance instance)
+        {
             new Model().GetWorkPlaneHandler().SetCurrentTransformationPlane(new TransformationPlane());
             List<ModelObject> all = Enumerate(typeof(ModelObject));
             Console.WriteLine("inserted " + instance.Objects.Count + " object(s)");
