@@ -205,7 +205,7 @@ public class PluginRunTests
         foreach (string unset in new[] { "bottom_right_1=", "bottom_right_2=", "bottom_right_4=" })
         {
             Assert.Empty(Run("7", -100, unset));
-            Assert.Contains("prompt: No entry in the section table file and no offsets given for profile PL200", prompts);
+            Assert.Contains("prompt: No start offset, inside spacing or notch width given, no blocks for profile PL200", prompts);
         }
     }
 }

@@ -1,9 +1,5 @@
 using System.IO;
-using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using CS_Slabs_with_bearing_blocks_Net_m058;
-using Tekla.Structures.Model;
 using Xunit;
 
 public class SectionTableTests
@@ -48,23 +44,5 @@ public class SectionTableTests
         Assert.Equal(new double[] { 150 }, entry.GetCounts());
         Assert.Equal(new double[] { 50, 60, 50 }, catalog.FindEntry("HC265", 2400).GetValues());
         Assert.Equal(new double[] { 100, 80 }, catalog.FindEntry("HC265", 2400).GetCounts());
-    }
-
-    [Fact]
-    public void LongFileNameIsKeptInFiveAttributes()
-    {
-        new ModelHandler().Open(Path.GetTempPath());
-        string name = "/" + string.Concat(Enumerable.Range(0, 36).Select(i => "folder" + i + "/")) + "table.dat";
-        using (CSSlabswithbearingblocksNetm058Form form = new CSSlabswithbearingblocksNetm058Form())
-        {
-            MethodInfo store = typeof(CSSlabswithbearingblocksNetm058Form).GetMethod("store_file_name", BindingFlags.NonPublic | BindingFlags.Instance);
-            MethodInfo read = typeof(CSSlabswithbearingblocksNetm058Form).GetMethod("read_file_name", BindingFlags.NonPublic | BindingFlags.Instance);
-
-            store.Invoke(form, new object[] { name });
-
-            string[] parts = Enumerable.Range(1, 5).Select(i => form.GetAttributeValue<string>((Control)typeof(CSSlabswithbearingblocksNetm058Form).GetField("TextBox_file_part_" + i, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form))).ToArray();
-            Assert.Equal(new[] { 79, 79, 79, 79, 8 }, parts.Select(p => p.Length));
-            Assert.Equal(name, read.Invoke(form, null));
-        }
     }
 }

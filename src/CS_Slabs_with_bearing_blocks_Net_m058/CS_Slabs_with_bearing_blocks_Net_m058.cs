@@ -67,7 +67,7 @@ namespace CS_Slabs_with_bearing_blocks_Net_m058
         public override List<InputDefinition> DefineInput()
         {
             Picker picker = new Picker();
-            ModelObject part = picker.PickObject(Picker.PickObjectEnum.PICK_ONE_PART, "Pick a slab");
+            ModelObject part = picker.PickObject(Picker.PickObjectEnum.PICK_ONE_PART, ResourceStringTable.LookupString(31230));
             List<InputDefinition> input = new List<InputDefinition>();
             input.Add(new InputDefinition(part.Identifier));
             return input;

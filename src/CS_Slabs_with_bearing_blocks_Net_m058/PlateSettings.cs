@@ -30,14 +30,16 @@ internal class PlateSettings
 	// Joining of the blocks to the slab: 0 cast unit, 1 sub-assembly, 2 none.
 	public int SpareOption;
 
-	// Spacing when the section table file has no entry for the slab.
+	// Spacing, always required (unset start offset, inside offset or notch width: no blocks); it spaces the blocks on
+	// the bearing edges along the slab's own X, and on every edge when the section table file has no entry for the slab.
 	public double StartOffset;
 	public double InsideOffset;
 	public double EndOffset;
 	public double NotchWidth;
 	public int BlockDirection;
 
-	// Numbering, material and attributes of the blocks; empty or negative takes the slab's own.
+	// Numbering, material and class of the blocks: empty or negative takes the slab's own. An empty name takes
+	// "BEARING BLOCK"; comment and finish are set as given, empty too.
 	public string BlockPrefix = "";
 	public int BlockStartNum = -1;
 	public string BlockPrefix2 = "";

@@ -1,4 +1,5 @@
-// Stand-in for Tekla Structures' Tekla.Structures.Geometry3d: points, vectors, lines and the plain vector maths on them.
+// Stand-in for Tekla Structures' Tekla.Structures.Geometry3d (points, vectors, lines and the plain vector maths on them)
+// and Tekla.Structures.Identifier.
 using System;
 
 namespace Tekla.Structures

@@ -1,4 +1,5 @@
-// Stand-in for Tekla Structures' Tekla.Structures.Model: the open model, its parts and their solids, work planes.
+// Stand-in for Tekla Structures' Tekla.Structures.Model (the open model, its parts and their solids, work planes),
+// Tekla.Structures.Model.Operations (prompts) and Tekla.Structures.Solid (faces, loops and vertices of a solid).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -109,10 +110,6 @@ namespace Tekla.Structures.Model
         {
         }
 
-        public TransformationPlane(CoordinateSystem coordinateSystem) : this(coordinateSystem.Origin, coordinateSystem.AxisX, coordinateSystem.AxisY)
-        {
-        }
-
         public TransformationPlane(Point origin, Vector axisX, Vector axisY)
         {
             this.origin = new Point(origin);
@@ -173,7 +170,7 @@ namespace Tekla.Structures.Model
         }
     }
 
-    // A model object; the model stores a copy of it in global coordinates (Insert, Modify) and answers from that copy.
+    // A model object; the model stores a copy of it in global coordinates (Insert) and answers from that copy.
     public abstract class ModelObject
     {
         public Identifier Identifier { get; set; }
@@ -226,19 +223,6 @@ namespace Tekla.Structures.Model
             Identifier = new Identifier(Model.NextId++);
             stored.Identifier = new Identifier(Identifier.ID);
             Model.Objects.Add(stored);
-            return true;
-        }
-
-        public virtual bool Modify()
-        {
-            ModelObject old = Model.Find(Identifier.ID);
-            ModelObject stored = old == null ? null : Stored();
-            if (stored == null)
-            {
-                return false;
-            }
-            stored.UserProperties = old.UserProperties;
-            Model.Objects[Model.Objects.IndexOf(old)] = stored;
             return true;
         }
 
@@ -546,10 +530,6 @@ namespace Tekla.Structures.Model
     {
         public Chamfer Chamfer { get; set; }
 
-        public ContourPoint()
-        {
-        }
-
         public ContourPoint(Point point, Chamfer chamfer) : base(point)
         {
             Chamfer = chamfer;
@@ -570,7 +550,7 @@ namespace Tekla.Structures.Model
     {
         public Contour Contour { get; set; }
 
-        // The plate's normal (Newell's, turned towards the +Z of the work plane of its Insert or Modify).
+        // The plate's normal (Newell's, turned towards the +Z of the work plane of its Insert).
         internal Vector Normal;
 
         public ContourPlate()
@@ -889,7 +869,7 @@ namespace Tekla.Structures.Model
             return true;
         }
 
-        public override bool Modify()
+        public bool Modify()
         {
             return Model.Assemblies.Contains(this);
         }

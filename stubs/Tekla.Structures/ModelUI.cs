@@ -34,7 +34,6 @@ namespace Tekla.Structures.Model.UI
     {
         public enum PickObjectEnum
         {
-            PICK_ONE_OBJECT,
             PICK_ONE_PART
         }
 

@@ -1,4 +1,5 @@
-// Stand-in for Tekla Structures' Tekla.Structures.Plugins: the plug-in base class and its attributes.
+// Stand-in for Tekla Structures' Tekla.Structures.Plugins (the plug-in base class and its attributes) and for the part
+// of Tekla Structures that makes and runs plug-in instances and keeps attribute files (PluginHost).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -67,11 +68,6 @@ namespace Tekla.Structures.Plugins
         public static bool IsDefaultValue(double value)
         {
             return value == -2147483648.0;
-        }
-
-        public static bool IsDefaultValue(string value)
-        {
-            return value == "";
         }
 
         public abstract List<InputDefinition> DefineInput();
