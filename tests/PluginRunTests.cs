@@ -120,7 +120,7 @@ public class PluginRunTests
     }
 
     [Fact]
-    public void ASlabWithSkewedSidesGetsBlocksAlongBothBearingEdges()
+    public void SlabsWithSkewedSidesOrAStepGetBlocksAlongBothBearingEdges()
     {
         corners = new[] { new Point(300, 6000, 0), new Point(0, 0, 0), new Point(1200, 0, 0), new Point(1500, 6000, 0) };
 
@@ -130,6 +130,17 @@ public class PluginRunTests
         {
             "1235 1450 5700 6000 -100 0", "149 364 0 300 -100 0", "434 649 5700 6000 -100 0", "549 764 0 300 -100 0",
             "834 1049 5700 6000 -100 0", "950 1165 0 300 -100 0"
+        }, Boxes(blocks));
+
+        // Narrower at the far end, its contour ending with the step's edge along the bearing lines.
+        corners = new[] { new Point(1200, 3000, 0), new Point(1000, 3000, 0), new Point(1000, 6000, 0), new Point(0, 6000, 0), new Point(0, 0, 0), new Point(1200, 0, 0) };
+
+        blocks = Run("7", -100);
+
+        Assert.Equal(new[]
+        {
+            "150 350 0 300 -100 0", "150 350 5700 6000 -100 0", "550 750 0 300 -100 0", "550 750 5700 6000 -100 0",
+            "950 1000 5700 6000 -100 0", "950 1150 0 300 -100 0"
         }, Boxes(blocks));
     }
 

@@ -242,6 +242,7 @@ internal partial class BearingBlockDrawer
 		}
 		if (pointList.Count >= 2 && !Geo.CompareTwoPoints2D(pointList[0], pointList[1]) && Compare.LT(Distance.PointToPoint(pointList[0], pointList[1]), num1))
 		{
+			result = new TSG.LineSegment();
 			double num2 = Distance.PointToPoint(line.Origin, line.Origin + (TSG.Point) line.Direction);
 			double num3 = Distance.PointToPoint(pointList[0], line.Origin + (TSG.Point) line.Direction);
 			double num4 = Distance.PointToPoint(pointList[0], line.Origin);
