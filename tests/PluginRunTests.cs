@@ -24,7 +24,7 @@ public class PluginRunTests
 
     private ContourPlate slab;
     private Point[] corners = { new Point(0, 0, 0), new Point(1200, 0, 0), new Point(1200, 6000, 0), new Point(0, 6000, 0) };
-    private Point[] opening;
+    private Point[][] openings = { };
     private string prompts;
 
     // A 1200 x 6000 slab (bottom at 0, 200 thick) over two beams 300 wide at its ends, tops at beamTop; runs the
@@ -40,7 +40,7 @@ public class PluginRunTests
             slab.AddContourPoint(new ContourPoint(point, null));
         }
         slab.Insert();
-        if (opening != null)
+        foreach (Point[] opening in openings)
         {
             ContourPlate hole = new ContourPlate();
             hole.Profile.ProfileString = "PL400";
@@ -157,9 +157,9 @@ public class PluginRunTests
     }
 
     [Fact]
-    public void AnOpeningInTheSlabIsCutOutOfTheBlockItCrosses()
+    public void OpeningsInTheSlabAreCutOutOfTheBlocksTheyCross()
     {
-        opening = new[] { new Point(500, 200, -100), new Point(700, 200, -100), new Point(700, 400, -100), new Point(500, 400, -100) };
+        openings = new[] { new[] { new Point(500, 200, -100), new Point(700, 200, -100), new Point(700, 400, -100), new Point(500, 400, -100) } };
 
         List<ContourPlate> blocks = Run("7", -100);
 
@@ -167,6 +167,15 @@ public class PluginRunTests
         ContourPlate crossed = blocks.Single(b => Math.Round(b.GetSolid().MinimumPoint.X) == 450 && b.GetSolid().MaximumPoint.Y < 3000);
         Assert.Equal(new[] { crossed.Identifier.ID + ": (650, 300, 0) (650, 200, 0) (500, 200, 0) (500, 300, 0)" },
             Describe<BooleanPart>(b => b.Father.Identifier.ID + ": " + string.Join(" ", ((ContourPlate)b.OperativePart).Contour.ContourPoints.Cast<Point>())).Where(d => !d.StartsWith(slab.Identifier.ID + ":")));
+
+        // A second opening, across the first block: each block is cut once, by the opening it crosses.
+        openings = new[] { new[] { new Point(100, 200, -100), new Point(200, 200, -100), new Point(200, 400, -100), new Point(100, 400, -100) }, openings[0] };
+
+        Run("7", -100);
+
+        Assert.Equal(new[] { "450: (650, 300, 0) (650, 200, 0) (500, 200, 0) (500, 300, 0)", "50: (200, 300, 0) (200, 200, 0) (100, 200, 0) (100, 300, 0)" },
+            Describe<BooleanPart>(b => b.Father.Identifier.ID == slab.Identifier.ID ? null : Math.Round(((Part)b.Father).GetSolid().MinimumPoint.X) + ": " + string.Join(" ", ((ContourPlate)b.OperativePart).Contour.ContourPoints.Cast<Point>()))
+            .Where(d => d != null).OrderBy(d => d, StringComparer.Ordinal));
     }
 
     [Fact]

@@ -522,18 +522,23 @@ partial class BearingBlockDrawer
             {
                 if (Polygons.Count > 0)
                 {
+                    List<Polygon> pieces = new List<Polygon> { polygonTmp };
                     for (int ih = 0; ih < Polygons.Count; ih++)
                     {
-                        List<PolygonOperation.PolygonWithHoles> polygonDif = polyOp.PolygonOperations(polygonTmp, Polygons[ih], PolygonOperation.PolygonOperationsEnum.DIFFERENCE);
+                        List<PolygonOperation.PolygonWithHoles> polygonDif = new List<PolygonOperation.PolygonWithHoles>();
+                        foreach (Polygon piece in pieces)
+                            polygonDif.AddRange(polyOp.PolygonOperations(piece, Polygons[ih], PolygonOperation.PolygonOperationsEnum.DIFFERENCE));
+                        pieces = new List<Polygon>();
                         if (polygonDif.Count > 0)
                         {
                             for (int id = 0; id < polygonDif.Count; id++)
                             {
                                 polygonTmp = polygonDif[id].contourPolygon;
                                 RemoveCollinearPoints(ref polygonTmp);
+                                pieces.Add(polygonTmp);
 
                                 bool bbb = OverlapsAnyPolygon(thisPolygon, polygonTmp);
-                                if (!bbb)
+                                if (!bbb && ih == Polygons.Count - 1)
                                     thisPolygon.Add(polygonTmp);
                             }
                         }
