@@ -19,6 +19,7 @@ public class SectionTableTests
         Assert.Equal(new double[] { 150, 150 }, entry.GetCounts());
         Assert.Equal(1200, catalog.FindEntry("HC200", 1200).GetSize());
         Assert.Equal(2400, catalog.FindEntry("HC200", 1201).GetSize());
+        Assert.Equal(1200, catalog.FindEntry("HC200", 500).GetSize());
         Assert.Null(catalog.FindEntry("HC200", 2500));
         Assert.Null(catalog.FindEntry("HC320", 1000));
     }

@@ -20,7 +20,7 @@ internal class SectionCatalog
     public SectionEntry FindEntry(string name, double size)
     {
         SectionEntry result = null;
-        double num = size;
+        double num = double.MaxValue;
         for (int i = 0; i < entries.Count; i++)
         {
             if (!(entries[i].GetName() != name) && cs_net_lib.Compare.GE(entries[i].GetSize(), size))
