@@ -120,6 +120,7 @@ internal partial class BearingBlockDrawer
         int directionSign = 1;
         if (this.Settings.BlockDirection == 1)
         {
+            this.PartSolid = this.BasePart.GetSolid();
             minimumPoint = new Point(this.PartSolid.MaximumPoint.X, this.PartSolid.MinimumPoint.Y, this.PartSolid.MaximumPoint.Z);
             directionSign = -1;
         }
