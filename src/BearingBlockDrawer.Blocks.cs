@@ -43,9 +43,9 @@ internal partial class BearingBlockDrawer {
 			bool startSide = context.IsStart;
 			Vector crossDirection = null;
 
-			if(marking.Index == 1 || marking.Index == 2) {
+			if(marking.Shape == 1 || marking.Shape == 2) {
 				startSide = true;
-			} else if(marking.Index > 2) {
+			} else if(marking.Shape > 2) {
 				startSide = false;
 			}
 
@@ -58,9 +58,9 @@ internal partial class BearingBlockDrawer {
 					sign *= -1;
 				}
 
-				if(marking.Index == 0 || marking.Index == 3) {
+				if(marking.Shape == 0 || marking.Shape == 3) {
 					direction = new Vector(0d, sign, 0d);
-				} else if(marking.Index == 4) {
+				} else if(marking.Shape == 4) {
 					if(marking.Normal == null) {
 						marking.Normal = FindNearestEdgeDirection(segment, startSide);
 					}
@@ -83,7 +83,7 @@ internal partial class BearingBlockDrawer {
 				stepDirection = new Vector(0d, segmentDirection.Y, 0d);
 				crossDirection = new Vector(sign, 0d, 0d);
 
-				if(marking.Index != 2) {
+				if(marking.Shape != 2) {
 					direction = new Vector(sign, 0d, 0d);
 				} else {
 
@@ -158,13 +158,13 @@ internal partial class BearingBlockDrawer {
 				(Compare.GT(marking.Direction.Y, 0d) && Compare.LT(crossDirection.Y, 0d))) {
 				directionSign = -1;
 
-				if(!startSide && marking.Index == 5) {
+				if(!startSide && marking.Shape == 5) {
 					directionSign = 1;
 				}
 			}
 
-			ApplyCutOffset(ref segment, ref context.First, ref marking.Holes, direction * directionSign, marking.Weight, marking.Tolerance, SecondaryOutline, (marking.Index < 3));
-			ClipToExtent(ref segment, (marking.Index < 3), context.IsStart);
+			ApplyCutOffset(ref segment, ref context.First, ref marking.Holes, direction * directionSign, marking.StartOffset, marking.InsideOffset, SecondaryOutline, (marking.Shape < 3));
+			ClipToExtent(ref segment, (marking.Shape < 3), context.IsStart);
 
 			if(Compare.GT(segment.Point1.Y, segment.Point2.Y) ||
 				(Compare.EQ(segment.Point1.Y, segment.Point2.Y) && Compare.GT(segment.Point1.X, segment.Point2.X))) {
@@ -212,8 +212,8 @@ internal partial class BearingBlockDrawer {
 						bool projected = false;
 
 						if(firstStep) {
-							if(marking.Index == 2 || marking.Index > 3) {
-								if(marking.Index == 4 && marking.Normal != null) {
+							if(marking.Shape == 2 || marking.Shape > 3) {
+								if(marking.Shape == 4 && marking.Normal != null) {
 									stepDirection = new Vector(marking.Normal.Y, -1 * marking.Normal.X, marking.Normal.Z);
 
 									if((Compare.GT(stepDirection.X, 0d) && Compare.LT(segmentDirection.X, 0d)) ||
@@ -251,10 +251,10 @@ internal partial class BearingBlockDrawer {
 					}
 
 					if(Compare.GT(width, 2d * Settings.SlopeTowardsBottom)) {
-						ContourPlate plate = CreateContourPlate(plateStart, stepDirection, segment, context.First, direction, width, marking.Offset, zSign, length * 2d);
+						ContourPlate plate = CreateContourPlate(plateStart, stepDirection, segment, context.First, direction, width, marking.Height, zSign, length * 2d);
 
 						if(Compare.NZ(Settings.SlopeTowardsBottom) && plate != null) {
-							Point cutPoint = new Point(plateStart - stepDirection * Settings.SlopeTowardsBottom) + new Vector(0d, 0d, -1d * marking.Offset * zSign);
+							Point cutPoint = new Point(plateStart - stepDirection * Settings.SlopeTowardsBottom) + new Vector(0d, 0d, -1d * marking.Height * zSign);
 							Plane cutPlaneGeometry = new Plane();
 							cutPlaneGeometry.Origin = plateStart;
 							cutPlaneGeometry.AxisY = new Vector((plate.Contour.ContourPoints[3] as Point) - plateStart);
@@ -265,7 +265,7 @@ internal partial class BearingBlockDrawer {
 							cutPlane.Father = plate;
 							cutPlane.Insert();
 							cutPlane.Plane.Origin = plate.Contour.ContourPoints[1] as Point;
-							cutPoint = new Point(cutPlane.Plane.Origin + stepDirection * Settings.SlopeTowardsBottom) + new Vector(0d, 0d, -1d * marking.Offset * zSign);
+							cutPoint = new Point(cutPlane.Plane.Origin + stepDirection * Settings.SlopeTowardsBottom) + new Vector(0d, 0d, -1d * marking.Height * zSign);
 							cutPlane.Plane.AxisY = new Vector((plate.Contour.ContourPoints[2] as Point) - cutPlane.Plane.Origin);
 							cutPlane.Plane.AxisX = new Vector(cutPoint - cutPlane.Plane.Origin) * -1 * cutSign;
 							cutPlane.Insert();
@@ -290,7 +290,7 @@ internal partial class BearingBlockDrawer {
 							List<int> pointIndices;
 
 							if(!FindPolygonsContainingPoints(plate.Contour.ContourPoints, marking.Holes, out pointIndices) && pointIndices.Count > 0) {
-								if(CutPolygonsFromPlate(marking.Holes, ref plate, marking.Offset, zSign, pointIndices)) {
+								if(CutPolygonsFromPlate(marking.Holes, ref plate, marking.Height, zSign, pointIndices)) {
 									plate.Delete();
 								}
 							}
@@ -323,7 +323,7 @@ internal partial class BearingBlockDrawer {
 		TrimToPolygons(ref context.First, holes);
 		Polygon boundary = Outline;
 
-		if(beam.Index < 3) {
+		if(beam.Shape < 3) {
 			boundary = SecondaryOutline;
 		}
 
@@ -376,11 +376,11 @@ internal partial class BearingBlockDrawer {
 			segment.Length = length;
 			segment.Relation = context;
 			segment.IsClosed = true;
-			segment.Offset = beam.Offset;
+			segment.Height = beam.Height;
 			segment.Holes = holes;
-			segment.Index = beam.Index;
-			segment.Weight = beam.Area;
-			segment.Tolerance = beam.Perimeter;
+			segment.Shape = beam.Shape;
+			segment.StartOffset = beam.StartOffset;
+			segment.InsideOffset = beam.InsideOffset;
 			segment.Normal = normal;
 			segment.Outline = beam.Outline;
 			result.Add(segment);
@@ -405,7 +405,7 @@ internal partial class BearingBlockDrawer {
 		TrimToPolygons(ref context.First, holes);
 		Polygon boundary = Outline;
 
-		if(beam.Index < 3) {
+		if(beam.Shape < 3) {
 			boundary = SecondaryOutline;
 		}
 
@@ -459,11 +459,11 @@ internal partial class BearingBlockDrawer {
 			segment.Length = length;
 			segment.Relation = context;
 			segment.IsClosed = false;
-			segment.Offset = beam.Offset;
+			segment.Height = beam.Height;
 			segment.Holes = holes;
-			segment.Index = beam.Index;
-			segment.Weight = beam.Area;
-			segment.Tolerance = beam.Perimeter;
+			segment.Shape = beam.Shape;
+			segment.StartOffset = beam.StartOffset;
+			segment.InsideOffset = beam.InsideOffset;
 			segment.Normal = normal;
 			segment.Outline = beam.Outline;
 			result.Add(segment);

@@ -6,7 +6,7 @@ using Tekla.Structures.Model;
 
 internal partial class BearingBlockDrawer
 {
-    private void AddCutPlates(BeamEntry Data)
+    private void MarkEdgesAlongX(BeamEntry Data)
     {
         Polygon polygon = Data.Outline;
         List<CutSegment> @in = new List<CutSegment>();
@@ -388,9 +388,9 @@ internal partial class BearingBlockDrawer
         contourPlate.AssemblyNumber.Prefix = this.Info.AssemblyPrefix;
         contourPlate.AssemblyNumber.StartNumber = this.Info.AssemblyStartNumber;
         contourPlate.Material.MaterialString = this.Info.Material;
-        contourPlate.Name = this.Info.Grade;
+        contourPlate.Name = this.Info.Name;
         contourPlate.Class = this.Info.Class;
-        contourPlate.Finish = this.Info.Description;
+        contourPlate.Finish = this.Info.Finish;
         contourPlate.CastUnitType = this.Info.CastUnitType;
         double thickness = width;
         if (door_back == 1)
@@ -409,14 +409,14 @@ internal partial class BearingBlockDrawer
             return contourPlate;
         }
         contourPlate.SetUserProperty("KB_zapoln", this.Info.Comment);
-        if (this.Settings.SpareOption == 0)
+        if (this.Settings.JoinOption == 0)
         {
             if (!cs_net_lib.Connection.ConnectPartToPart(this.BasePart, contourPlate, cs_net_lib.Constants.ConnectionType.CAST_UNIT, null))
             {
                 this.SkipPrompt = false;
             }
         }
-        else if (this.Settings.SpareOption == 1)
+        else if (this.Settings.JoinOption == 1)
         {
             if (!cs_net_lib.Connection.ConnectPartToPart(this.BasePart, contourPlate, cs_net_lib.Constants.ConnectionType.SUBASSEMBLY, null))
             {

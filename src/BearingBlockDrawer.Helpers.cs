@@ -20,7 +20,7 @@ internal partial class BearingBlockDrawer
         for (int num = 0; num < BeamEntries.Count; num++)
         {
             BeamEntry candidate = BeamEntries[num];
-            if (entry.Index != candidate.Index || candidate.IsClosed != entry.IsClosed || !cs_net_lib.Compare.EQ(candidate.Offset, entry.Offset) || (!cs_net_lib.Geo.CompareTwoPoints2D(entry.Normal, candidate.Normal) && !cs_net_lib.Geo.CompareTwoPoints2D(entry.Normal, -1.0 * candidate.Normal)))
+            if (entry.Shape != candidate.Shape || candidate.IsAlongY != entry.IsAlongY || !cs_net_lib.Compare.EQ(candidate.Height, entry.Height) || (!cs_net_lib.Geo.CompareTwoPoints2D(entry.Normal, candidate.Normal) && !cs_net_lib.Geo.CompareTwoPoints2D(entry.Normal, -1.0 * candidate.Normal)))
             {
                 continue;
             }
@@ -235,8 +235,8 @@ internal partial class BearingBlockDrawer
 
     private void SplitOutlineByOrientation()
     {
-        HorizontalLines = new List<Line>();
-        HiddenLines = new List<Line>();
+        LinesAlongY = new List<Line>();
+        LinesAlongX = new List<Line>();
         for (int i = 0; i < Outline.Points.Count; i++)
         {
             int j = (i == Outline.Points.Count - 1) ? 0 : (i + 1);
@@ -246,18 +246,18 @@ internal partial class BearingBlockDrawer
             vector.Normalize();
             if (cs_net_lib.Compare.GE(Math.Abs(((Point)vector).Y), Math.Abs(((Point)vector).X)))
             {
-                HorizontalLines.Add(new Line(point, point2));
+                LinesAlongY.Add(new Line(point, point2));
             }
             else
             {
-                HiddenLines.Add(new Line(point, point2));
+                LinesAlongX.Add(new Line(point, point2));
             }
         }
     }
 
     private void FillPartInfo()
     {
-        Info = default(MaterialDefaults);
+        Info = default(BlockAttributes);
         BasePart.Select();
         if (Settings.BlockPrefix != string.Empty)
         {
@@ -275,17 +275,17 @@ internal partial class BearingBlockDrawer
         {
             Info.PartStartNumber = BasePart.PartNumber.StartNumber;
         }
-        if (Settings.BlockPrefix2 != string.Empty)
+        if (Settings.BlockAssemblyPrefix != string.Empty)
         {
-            Info.AssemblyPrefix = Settings.BlockPrefix2;
+            Info.AssemblyPrefix = Settings.BlockAssemblyPrefix;
         }
         else
         {
             Info.AssemblyPrefix = BasePart.AssemblyNumber.Prefix;
         }
-        if (Settings.BlockStartNum2 >= 0)
+        if (Settings.BlockAssemblyStartNum >= 0)
         {
-            Info.AssemblyStartNumber = Settings.BlockStartNum2;
+            Info.AssemblyStartNumber = Settings.BlockAssemblyStartNum;
         }
         else
         {
@@ -301,11 +301,11 @@ internal partial class BearingBlockDrawer
         }
         if (Settings.BlockName != string.Empty)
         {
-            Info.Grade = Settings.BlockName;
+            Info.Name = Settings.BlockName;
         }
         else
         {
-            Info.Grade = ResourceStringTable.LookupString(26810);
+            Info.Name = ResourceStringTable.LookupString(26810);
         }
         if (Settings.BlockClass != string.Empty)
         {
@@ -316,7 +316,7 @@ internal partial class BearingBlockDrawer
             Info.Class = BasePart.Class;
         }
         Info.Comment = Settings.BlockComment;
-        Info.Description = Settings.BlockFinish;
+        Info.Finish = Settings.BlockFinish;
         Info.CastUnitType = BasePart.CastUnitType;
     }
 
@@ -369,7 +369,7 @@ internal partial class BearingBlockDrawer
         return cs_net_lib.Compare.LE(value, reference + tolerance) && cs_net_lib.Compare.GE(value, reference - tolerance);
     }
 
-    private string GetSettingsKey()
+    private string GetSectionFileName()
     {
         return Settings.ConfigFileName01 + Settings.ConfigFileName02 + Settings.ConfigFileName03 + Settings.ConfigFileName04 + Settings.ConfigFileName05;
     }
@@ -553,15 +553,15 @@ internal partial class BearingBlockDrawer
 
         public bool IsClosed;
 
-        public double Offset;
+        public double Height;
 
         public List<Polygon> Holes;
 
-        public int Index;
+        public int Shape;
 
-        public double Weight;
+        public double StartOffset;
 
-        public double Tolerance;
+        public double InsideOffset;
 
         public Vector Normal;
 
@@ -579,7 +579,7 @@ internal partial class BearingBlockDrawer
         public LineSegment Second;
     }
 
-    private struct MaterialDefaults
+    private struct BlockAttributes
     {
         public string PartPrefix;
 
@@ -591,13 +591,13 @@ internal partial class BearingBlockDrawer
 
         public string Material;
 
-        public string Grade;
+        public string Name;
 
         public string Class;
 
         public string Comment;
 
-        public string Description;
+        public string Finish;
 
         public Part.CastUnitTypeEnum CastUnitType;
     }
@@ -617,14 +617,14 @@ internal partial class BearingBlockDrawer
 
         public List<Polygon> Holes;
 
-        public double Offset;
+        public double Height;
 
-        public bool IsClosed;
+        public bool IsAlongY;
 
-        public int Index;
+        public int Shape;
 
-        public double Area;
+        public double StartOffset;
 
-        public double Perimeter;
+        public double InsideOffset;
     }
 }

@@ -461,9 +461,9 @@ internal partial class BearingBlockDrawer
         Tekla.Structures.Geometry3d.Point outerLinePoint = GetLineMidpoint(outerLine);
         List<Tekla.Structures.Geometry3d.Line> targetLines;
         if (isZero)
-            targetLines = HorizontalLines;
+            targetLines = LinesAlongY;
         else
-            targetLines = HiddenLines;
+            targetLines = LinesAlongX;
 
         for (int i = 0; i < targetLines.Count; i++)
         {

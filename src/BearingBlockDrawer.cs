@@ -23,10 +23,10 @@ internal partial class BearingBlockDrawer
     private Polygon SecondaryOutline;
     private Solid ClipSolid;
     private Boundary SecondaryBoundary;
-    private MaterialDefaults Info;
+    private BlockAttributes Info;
     private List<DrawnSegment> Markings;
-    private List<Line> HorizontalLines;
-    private List<Line> HiddenLines;
+    private List<Line> LinesAlongY;
+    private List<Line> LinesAlongX;
     private List<Part> CandidateParts;
     private List<BeamEntry> BeamEntries;
     private bool SkipPrompt = true;
@@ -56,7 +56,7 @@ internal partial class BearingBlockDrawer
         this.BasePart = part;
         CoordinateSystem coordinateSystem = part.GetCoordinateSystem();
         this.PartSolid = this.BasePart.GetSolid();
-        SectionCatalog catalog = new SectionCatalog(this.GetSettingsKey());
+        SectionCatalog catalog = new SectionCatalog(this.GetSectionFileName());
         string profileType = "";
         this.BasePart.GetReportProperty(ResourceStringTable.LookupString(27087), ref profileType);
         double width = 0.0;
@@ -207,30 +207,30 @@ internal partial class BearingBlockDrawer
                         if (this.ClipToBoundary(ref polygon, ref holes))
                         {
                             int classIndex = this.ClassifyItem(this.CandidateParts[i].Class, firstClasses, secondClasses, thirdClasses);
-                            double offsetValue = 0;
-                            double area = 0;
-                            double perimeter = 0;
-                            int index = this.GetDimensions(classIndex, out offsetValue, out area, out perimeter);
-                            if (Compare.LE(offsetValue, 0))
+                            double height = 0;
+                            double startOffset = 0;
+                            double insideOffset = 0;
+                            int shape = this.GetDimensions(classIndex, out height, out startOffset, out insideOffset);
+                            if (Compare.LE(height, 0))
                             {
                                 if (Compare.LE(topDistance, 0))
                                 {
-                                    offsetValue = 100;
+                                    height = 100;
                                 }
                                 else
                                 {
-                                    offsetValue = System.Math.Round(topDistance, 2);
+                                    height = System.Math.Round(topDistance, 2);
                                 }
                             }
                             BeamEntry entry = new BeamEntry();
-                            entry.Offset = offsetValue;
+                            entry.Height = height;
                             entry.Normal = direction;
                             entry.Outline = polygon;
                             entry.Holes = holes;
-                            entry.IsClosed = isAlongY;
-                            entry.Index = index;
-                            entry.Area = area;
-                            entry.Perimeter = perimeter;
+                            entry.IsAlongY = isAlongY;
+                            entry.Shape = shape;
+                            entry.StartOffset = startOffset;
+                            entry.InsideOffset = insideOffset;
                             if (this.BeamEntries.Count <= 0)
                             {
                                 this.BeamEntries.Add(entry);
@@ -254,23 +254,23 @@ internal partial class BearingBlockDrawer
         }
         for (int j = 0; j < this.BeamEntries.Count; j++)
         {
-            if (this.BeamEntries[j].IsClosed)
+            if (this.BeamEntries[j].IsAlongY)
             {
-                this.DrawVerticalEdges(this.BeamEntries[j]);
+                this.MarkEdgesAlongY(this.BeamEntries[j]);
             }
             else
             {
-                this.AddCutPlates(this.BeamEntries[j]);
+                this.MarkEdgesAlongX(this.BeamEntries[j]);
             }
         }
         if (this.Markings.Count > 0)
         {
             this.BuildContourPlates(catalogEntry, settingsEntry, sectionSide);
             Operation.DisplayPrompt("");
-            if (!this.SkipPrompt && this.Settings.SpareOption < 2)
+            if (!this.SkipPrompt && this.Settings.JoinOption < 2)
             {
                 string itemName = "";
-                if (this.Settings.SpareOption == 0)
+                if (this.Settings.JoinOption == 0)
                 {
                     itemName = this.Localizer.GetText(ResourceStringTable.LookupString(26935));
                 }
@@ -289,7 +289,7 @@ internal partial class BearingBlockDrawer
         setPlane.End();
     }
 
-    private void DrawVerticalEdges(BeamEntry entry)
+    private void MarkEdgesAlongY(BeamEntry entry)
     {
         Polygon polygon = entry.Outline;
         List<CutSegment> edges = new List<CutSegment>();

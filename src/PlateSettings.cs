@@ -28,7 +28,7 @@ internal class PlateSettings
 	public double SlopeTowardsBottom;
 
 	// Joining of the blocks to the slab: 0 cast unit, 1 sub-assembly, 2 none.
-	public int SpareOption;
+	public int JoinOption;
 
 	// Spacing, always required (unset start offset, inside offset or notch width: no blocks); it spaces the blocks on
 	// the bearing edges along the slab's own X, and on every edge when the section table file has no entry for the slab.
@@ -42,8 +42,8 @@ internal class PlateSettings
 	// "BEARING BLOCK"; comment and finish are set as given, empty too.
 	public string BlockPrefix = "";
 	public int BlockStartNum = -1;
-	public string BlockPrefix2 = "";
-	public int BlockStartNum2 = -1;
+	public string BlockAssemblyPrefix = "";
+	public int BlockAssemblyStartNum = -1;
 	public string BlockMaterial = "";
 	public string BlockName = "";
 	public string BlockClass = "";

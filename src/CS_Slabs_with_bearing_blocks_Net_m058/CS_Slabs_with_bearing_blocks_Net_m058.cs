@@ -103,7 +103,7 @@ namespace CS_Slabs_with_bearing_blocks_Net_m058
             settings.StartOffsetOption3 = Length(this.Data.col3_row2, 0.0);
             settings.InOffsetOption3 = Length(this.Data.col3_row3, 0.0);
             settings.MinNotchWidth = Length(this.Data.bottom_left_1, 0.0);
-            settings.SpareOption = Number(this.Data.bottom_left_2, 0);
+            settings.JoinOption = Number(this.Data.bottom_left_2, 0);
             settings.SlopeTowardsBottom = Length(this.Data.bottom_left_3, 0.0);
             settings.StartOffset = this.Data.bottom_right_1;
             settings.InsideOffset = this.Data.bottom_right_2;
@@ -112,8 +112,8 @@ namespace CS_Slabs_with_bearing_blocks_Net_m058
             settings.BlockDirection = Number(this.Data.bottom_right_option, 0);
             settings.BlockPrefix = this.Data.numbering_1;
             settings.BlockStartNum = Number(this.Data.numbering_2, -1);
-            settings.BlockPrefix2 = this.Data.numbering_3;
-            settings.BlockStartNum2 = Number(this.Data.numbering_4, -1);
+            settings.BlockAssemblyPrefix = this.Data.numbering_3;
+            settings.BlockAssemblyStartNum = Number(this.Data.numbering_4, -1);
             settings.BlockMaterial = this.Data.material;
             settings.BlockName = this.Data.attr_1;
             settings.BlockClass = this.Data.attr_2;
