@@ -6,58 +6,57 @@ using Tekla.Structures.Model;
 
 internal partial class BearingBlockDrawer
 {
-    private void MarkEdgesAlongX(BeamEntry Data)
+    private void MarkEdgesAlongX(BeamEntry entry)
     {
-        Polygon polygon = Data.Outline;
-        List<CutSegment> @in = new List<CutSegment>();
+        Polygon polygon = entry.Outline;
+        List<CutSegment> cutSegments = new List<CutSegment>();
         LineSegment lineSegment = null;
-        LineSegment lineSegment2 = null;
-        bool flag2 = false;
-        for (int num2 = 0; num2 < polygon.Points.Count; num2++)
+        LineSegment referenceSegment = null;
+        bool hasOtherEdge = false;
+        for (int i = 0; i < polygon.Points.Count; i++)
         {
-            int num;
-            if (num2 == polygon.Points.Count - 1)
+            int next;
+            if (i == polygon.Points.Count - 1)
             {
-                num = 0;
+                next = 0;
             }
             else
             {
-                num = num2 + 1;
+                next = i + 1;
             }
-            Point point = polygon.Points[num] as Point;
-            Point point2 = polygon.Points[num2] as Point;
-            LineSegment lineSegment3 = new LineSegment(point, point2);
-            List<LineSegment> list = Geo.CutLineByPolygon2D(lineSegment3, this.Outline, true, false);
+            Point point = polygon.Points[next] as Point;
+            Point point2 = polygon.Points[i] as Point;
+            LineSegment segment = new LineSegment(point, point2);
+            List<LineSegment> cutParts = Geo.CutLineByPolygon2D(segment, this.Outline, true, false);
             Vector vector;
-            if (list.Count == 0)
+            if (cutParts.Count == 0)
             {
                 vector = new Vector(point - point2);
                 vector.Normalize();
                 if (Compare.GT(Math.Abs(vector.X), Math.Abs(vector.Y)))
                 {
-                    List<LineSegment> list3 = this.GetEdgeSegments(polygon, false);
-                    LineSegment lineSegment4 = null;
-                    if (list3.Count > 1)
+                    List<LineSegment> edgeSegments = this.GetEdgeSegments(polygon, false);
+                    LineSegment nearestSegment = null;
+                    if (edgeSegments.Count > 1)
                     {
-                        lineSegment4 = this.FindNearestSegment(list3, lineSegment3, false);
+                        nearestSegment = this.FindNearestSegment(edgeSegments, segment, false);
                     }
-                    else if (list3.Count > 0)
+                    else if (edgeSegments.Count > 0)
                     {
-                        lineSegment4 = list3[0];
+                        nearestSegment = edgeSegments[0];
                     }
-                    if (lineSegment4 != null)
+                    if (nearestSegment != null)
                     {
-                        list.Add(lineSegment4);
-                        lineSegment3 = lineSegment4;
+                        cutParts.Add(nearestSegment);
+                        segment = nearestSegment;
                     }
                 }
             }
-            if (list.Count > 0)
+            if (cutParts.Count > 0)
             {
-                int num3 = 0;
-                point = list[num3].Point1;
-                point2 = list[num3].Point2;
-                this.FindClosestPointPair(list, ref point, ref point2);
+                point = cutParts[0].Point1;
+                point2 = cutParts[0].Point2;
+                this.FindClosestPointPair(cutParts, ref point, ref point2);
                 vector = new Vector(point - point2);
                 vector.Normalize();
                 if (Compare.GT(Math.Abs(vector.X), Math.Abs(vector.Y)))
@@ -67,38 +66,38 @@ internal partial class BearingBlockDrawer
                     if (!this.FindMatchingPolygonEdge(new LineSegment(point, point2), out matchedEdge))
                     {
                         item.Edge = new Line(point, point2);
-                        item.EdgeSegment = lineSegment3;
-                        @in.Add(item);
+                        item.EdgeSegment = segment;
+                        cutSegments.Add(item);
                     }
                     else
                     {
-                        bool flag = false;
+                        bool nearerToEnd = false;
                         if (lineSegment != null)
                         {
-                            double num4 = Distance.PointToPoint(new Point(0.0, this.LowerBound.Y, 0.0), new Point(0.0, lineSegment.Point2.Y, 0.0));
-                            double num5 = Distance.PointToPoint(new Point(0.0, this.MaxPoint.Y, 0.0), new Point(0.0, lineSegment.Point2.Y, 0.0));
-                            double num6 = Distance.PointToPoint(new Point(0.0, this.LowerBound.Y, 0.0), new Point(0.0, lineSegment3.Point2.Y, 0.0));
-                            double num7 = Distance.PointToPoint(new Point(0.0, this.MaxPoint.Y, 0.0), new Point(0.0, lineSegment3.Point2.Y, 0.0));
-                            if (Compare.LT(num4, num5))
+                            double mainToMin = Distance.PointToPoint(new Point(0.0, this.LowerBound.Y, 0.0), new Point(0.0, lineSegment.Point2.Y, 0.0));
+                            double mainDistance = Distance.PointToPoint(new Point(0.0, this.MaxPoint.Y, 0.0), new Point(0.0, lineSegment.Point2.Y, 0.0));
+                            double segmentToMin = Distance.PointToPoint(new Point(0.0, this.LowerBound.Y, 0.0), new Point(0.0, segment.Point2.Y, 0.0));
+                            double segmentDistance = Distance.PointToPoint(new Point(0.0, this.MaxPoint.Y, 0.0), new Point(0.0, segment.Point2.Y, 0.0));
+                            if (Compare.LT(mainToMin, mainDistance))
                             {
-                                num5 = num4;
+                                mainDistance = mainToMin;
                             }
-                            if (Compare.LT(num6, num7))
+                            if (Compare.LT(segmentToMin, segmentDistance))
                             {
-                                num7 = num6;
+                                segmentDistance = segmentToMin;
                             }
-                            if (Compare.LT(num7, num5))
+                            if (Compare.LT(segmentDistance, mainDistance))
                             {
-                                flag = true;
+                                nearerToEnd = true;
                             }
                         }
-                        if (lineSegment != null && flag)
+                        if (lineSegment != null && nearerToEnd)
                         {
                             item.Edge = new Line(lineSegment.Point1, lineSegment.Point2);
-                            item.EdgeSegment = lineSegment2;
-                            @in.Add(item);
+                            item.EdgeSegment = referenceSegment;
+                            cutSegments.Add(item);
                             lineSegment = new LineSegment(point, point2);
-                            lineSegment2 = lineSegment3;
+                            referenceSegment = segment;
                         }
                         else
                         {
@@ -106,23 +105,23 @@ internal partial class BearingBlockDrawer
                             {
                                 item.Edge = new Line(point, point2);
                                 item.EdgeSegment = new LineSegment(point, point2);
-                                @in.Add(item);
+                                cutSegments.Add(item);
                             }
                             else
                             {
                                 lineSegment = new LineSegment(point, point2);
-                                lineSegment2 = lineSegment3;
+                                referenceSegment = segment;
                             }
                         }
                     }
                 }
                 else
                 {
-                    flag2 = true;
+                    hasOtherEdge = true;
                 }
             }
         }
-        if (@in.Count == 0 && flag2)
+        if (cutSegments.Count == 0 && hasOtherEdge)
         {
             List<LineSegment> edges = this.GetEdgeSegments(polygon, false);
             if (edges.Count > 0)
@@ -131,7 +130,7 @@ internal partial class BearingBlockDrawer
                 if (lineSegment == null)
                 {
                     lineSegment = edges[0];
-                    lineSegment2 = lineSegment;
+                    referenceSegment = lineSegment;
                     start++;
                 }
                 for (int k = start; k < edges.Count; k++)
@@ -141,12 +140,12 @@ internal partial class BearingBlockDrawer
                         CutSegment edgeItem = default(CutSegment);
                         edgeItem.Edge = new Line(edges[k].Point1, edges[k].Point2);
                         edgeItem.EdgeSegment = edges[k];
-                        @in.Add(edgeItem);
+                        cutSegments.Add(edgeItem);
                     }
                 }
             }
         }
-        this.OrientSegmentsUpward(ref @in, ref lineSegment, ref lineSegment2);
+        this.OrientSegmentsUpward(ref cutSegments, ref lineSegment, ref referenceSegment);
         Line upperLine = null;
         Line lowerLine = null;
         Line thirdLine = null;
@@ -154,7 +153,7 @@ internal partial class BearingBlockDrawer
         LineSegment lowerSegment = null;
         LineSegment thirdSegment = null;
         Vector normal = null;
-        if (@in.Count == 0)
+        if (cutSegments.Count == 0)
         {
             return;
         }
@@ -174,12 +173,12 @@ internal partial class BearingBlockDrawer
             normal.Normalize();
             normal = new Vector(-1.0 * normal.Y, normal.X, normal.Z);
         }
-        this.SelectBestEdgePair(ref @in, ref lineSegment, ref lineSegment2, false);
-        for (int i = 0; i < @in.Count; i++)
+        this.SelectBestEdgePair(ref cutSegments, ref lineSegment, ref referenceSegment, false);
+        for (int i = 0; i < cutSegments.Count; i++)
         {
-            Point origin = @in[i].Edge.Origin;
-            bool positive = this.IsNearestPointOnPositiveSide(@in[i].EdgeSegment, polygon.Points, false);
-            if (@in.Count > 1)
+            Point origin = cutSegments[i].Edge.Origin;
+            bool positive = this.IsNearestPointOnPositiveSide(cutSegments[i].EdgeSegment, polygon.Points, false);
+            if (cutSegments.Count > 1)
             {
                 positive = !positive;
             }
@@ -189,42 +188,42 @@ internal partial class BearingBlockDrawer
                 {
                     if (Compare.LT(upperLine.Origin.X, origin.X))
                     {
-                        thirdLine = @in[i].Edge;
-                        thirdSegment = @in[i].EdgeSegment;
+                        thirdLine = cutSegments[i].Edge;
+                        thirdSegment = cutSegments[i].EdgeSegment;
                     }
                     else
                     {
                         thirdLine = upperLine;
                         thirdSegment = upperSegment;
-                        upperLine = @in[i].Edge;
-                        upperSegment = @in[i].EdgeSegment;
+                        upperLine = cutSegments[i].Edge;
+                        upperSegment = cutSegments[i].EdgeSegment;
                     }
                 }
                 else
                 {
-                    upperLine = @in[i].Edge;
-                    upperSegment = @in[i].EdgeSegment;
+                    upperLine = cutSegments[i].Edge;
+                    upperSegment = cutSegments[i].EdgeSegment;
                 }
             }
             else if (lowerLine != null)
             {
                 if (Compare.LT(lowerLine.Origin.X, origin.X))
                 {
-                    thirdLine = @in[i].Edge;
-                    thirdSegment = @in[i].EdgeSegment;
+                    thirdLine = cutSegments[i].Edge;
+                    thirdSegment = cutSegments[i].EdgeSegment;
                 }
                 else
                 {
                     thirdLine = lowerLine;
                     thirdSegment = lowerSegment;
-                    lowerLine = @in[i].Edge;
-                    lowerSegment = @in[i].EdgeSegment;
+                    lowerLine = cutSegments[i].Edge;
+                    lowerSegment = cutSegments[i].EdgeSegment;
                 }
             }
             else
             {
-                lowerLine = @in[i].Edge;
-                lowerSegment = @in[i].EdgeSegment;
+                lowerLine = cutSegments[i].Edge;
+                lowerSegment = cutSegments[i].EdgeSegment;
             }
         }
         if (lineSegment == null && (thirdLine != null || upperLine != null && lowerLine != null))
@@ -255,7 +254,7 @@ internal partial class BearingBlockDrawer
             {
                 return;
             }
-            this.Markings.AddRange(this.CollectSegments(baseSegment, new LineSegment(thirdLine.Origin, new Point(thirdLine.Origin + thirdLine.Direction)), shift, distance, false, Data, normal));
+            this.Markings.AddRange(this.CollectSegments(baseSegment, new LineSegment(thirdLine.Origin, new Point(thirdLine.Origin + thirdLine.Direction)), shift, distance, false, entry, normal));
             return;
         }
         double sign = 1.0;
@@ -282,9 +281,9 @@ internal partial class BearingBlockDrawer
             lines.Add(thirdLine);
             lineSegments.Add(thirdSegment);
         }
-        if (lines.Count > 1 && lineSegment2 != null)
+        if (lines.Count > 1 && referenceSegment != null)
         {
-            int index = this.FindExtremeLineIndex(lines, false, lowerIndex, new Line(lineSegment2.Point1, lineSegment2.Point2));
+            int index = this.FindExtremeLineIndex(lines, false, lowerIndex, new Line(referenceSegment.Point1, referenceSegment.Point2));
             mainLine = lines[index];
             mainSegment = lineSegments[index];
             if (upperIndex == index)
@@ -305,9 +304,9 @@ internal partial class BearingBlockDrawer
         }
         Line boundLine = null;
         double depth;
-        if (lineSegment2 != null)
+        if (referenceSegment != null)
         {
-            depth = Distance.PointToLine(this.GetLineMidpoint(new Line(lineSegment2.Point1, lineSegment2.Point2)), mainLine);
+            depth = Distance.PointToLine(this.GetLineMidpoint(new Line(referenceSegment.Point1, referenceSegment.Point2)), mainLine);
             LineSegment matched = null;
             if (this.FindMatchingPolygonEdge(lineSegment, out matched))
             {
@@ -322,9 +321,9 @@ internal partial class BearingBlockDrawer
         {
             return;
         }
-        if (Compare.ZR(depth) && lineSegment2 != null)
+        if (Compare.ZR(depth) && referenceSegment != null)
         {
-            depth = Distance.PointToLine(this.GetLineMidpoint(mainLine), new Line(lineSegment2.Point1, lineSegment2.Point2));
+            depth = Distance.PointToLine(this.GetLineMidpoint(mainLine), new Line(referenceSegment.Point1, referenceSegment.Point2));
         }
         Vector direction = new Vector(mainLine.Direction);
         direction.Normalize();
@@ -335,31 +334,31 @@ internal partial class BearingBlockDrawer
         {
             offset *= -1.0;
         }
-        if (lineSegment2 == null)
+        if (referenceSegment == null)
         {
-            lineSegment2 = this.ExtendToLine(mainSegment, new Vector(0.0, offset.Y, 0.0), boundLine);
-            if (lineSegment2 == null)
+            referenceSegment = this.ExtendToLine(mainSegment, new Vector(0.0, offset.Y, 0.0), boundLine);
+            if (referenceSegment == null)
             {
-                lineSegment2 = new LineSegment(boundLine.Origin, boundLine.Origin + boundLine.Direction);
+                referenceSegment = new LineSegment(boundLine.Origin, boundLine.Origin + boundLine.Direction);
             }
         }
         if (lowerLine != null)
         {
-            this.Markings.AddRange(this.CollectSegmentsWithCut(lineSegment2, mainSegment, -1.0 * offset, depth, false, true, Data, normal));
+            this.Markings.AddRange(this.CollectSegmentsWithCut(referenceSegment, mainSegment, -1.0 * offset, depth, false, true, entry, normal));
             return;
         }
-        this.Markings.AddRange(this.CollectSegmentsWithCut(lineSegment2, mainSegment, offset, depth, false, false, Data, normal));
+        this.Markings.AddRange(this.CollectSegmentsWithCut(referenceSegment, mainSegment, offset, depth, false, false, entry, normal));
     }
 
-    private ContourPlate CreateContourPlate(Point point, Vector vector, LineSegment intresect_line, LineSegment intresect_line2, Vector vector_sd, double dis, double width, int door_back, double depth)
+    private ContourPlate CreateContourPlate(Point point, Vector vector, LineSegment segment, LineSegment edge, Vector direction, double width, double height, int zSign, double depth)
     {
         ContourPlate contourPlate = null;
-        Point other = new Point(point + vector * dis);
-        LineSegment lineSegment = new LineSegment(point, new Point(point - vector_sd * 100.0));
-        LineSegment lineSegment2 = new LineSegment(other, new Point(other - vector_sd * 100.0));
+        Point other = new Point(point + vector * width);
+        LineSegment lineSegment = new LineSegment(point, new Point(point - direction * 100.0));
+        LineSegment lineSegment2 = new LineSegment(other, new Point(other - direction * 100.0));
         Point startPoint = null;
-        Point value2 = null;
-        if (!this.TryFindIntersections(lineSegment, lineSegment2, intresect_line2, intresect_line, ref startPoint, ref value2, ref other))
+        Point endPoint = null;
+        if (!this.TryFindIntersections(lineSegment, lineSegment2, edge, segment, ref startPoint, ref endPoint, ref other))
         {
             return contourPlate;
         }
@@ -369,11 +368,11 @@ internal partial class BearingBlockDrawer
         }
         point = this.RoundPoint(point);
         other = this.RoundPoint(other);
-        value2 = this.RoundPoint(value2);
+        endPoint = this.RoundPoint(endPoint);
         startPoint = this.RoundPoint(startPoint);
         ContourPoint item = new ContourPoint(point, null);
         ContourPoint item2 = new ContourPoint(other, null);
-        ContourPoint item3 = new ContourPoint(value2, null);
+        ContourPoint item3 = new ContourPoint(endPoint, null);
         ContourPoint item4 = new ContourPoint(startPoint, null);
         contourPlate = new ContourPlate();
         contourPlate.AddContourPoint(item);
@@ -392,8 +391,7 @@ internal partial class BearingBlockDrawer
         contourPlate.Class = this.Info.Class;
         contourPlate.Finish = this.Info.Finish;
         contourPlate.CastUnitType = this.Info.CastUnitType;
-        double thickness = width;
-        if (door_back == 1)
+        if (zSign == 1)
         {
             contourPlate.Position.Depth = Position.DepthEnum.FRONT;
         }
@@ -401,7 +399,7 @@ internal partial class BearingBlockDrawer
         {
             contourPlate.Position.Depth = Position.DepthEnum.BEHIND;
         }
-        contourPlate.Profile.ProfileString = "PL" + thickness.ToString().Replace(',', '.');
+        contourPlate.Profile.ProfileString = PlateCode + height.ToString().Replace(',', '.');
         if (!contourPlate.Insert())
         {
             this.PendingCount++;
