@@ -5,72 +5,71 @@ using System.Linq;
 using Tekla.Structures.Geometry3d;
 using Tekla.Structures.Model;
 using TSM = Tekla.Structures.Model;
-using TSMUI = Tekla.Structures.Model.UI;
 using TSG = Tekla.Structures.Geometry3d;
 using cs_net_lib;
 
 
 internal partial class BearingBlockDrawer
 {
-	private TSG.LineSegment FindNearestSegment(List<TSG.LineSegment> seg, TSG.LineSegment beh, bool YorX)
+	private TSG.LineSegment FindNearestSegment(List<TSG.LineSegment> segments, TSG.LineSegment reference, bool alongY)
 	{
-		double num = int.MaxValue;
-		TSG.Point point = GetLineMidpoint(new Line(beh.Point1, beh.Point2));
-		TSG.LineSegment nearestPointOfPolygon = null;
-		for (int index = 0; index < seg.Count; ++index)
+		double minDistance = int.MaxValue;
+		TSG.Point point = GetLineMidpoint(new Line(reference.Point1, reference.Point2));
+		TSG.LineSegment nearest = null;
+		for (int index = 0; index < segments.Count; ++index)
 		{
-			TSG.LineSegment lineSegment = seg[index];
+			TSG.LineSegment lineSegment = segments[index];
 			TSG.Point midPoint = GetLineMidpoint(new Line(lineSegment.Point1, lineSegment.Point2));
-			double a = YorX ? Math.Abs(point.X - midPoint.X) : Math.Abs(point.Y - midPoint.Y);
-			if (Compare.LT(a, num))
+			double distance = alongY ? Math.Abs(point.X - midPoint.X) : Math.Abs(point.Y - midPoint.Y);
+			if (Compare.LT(distance, minDistance))
 			{
-				num = a;
-				nearestPointOfPolygon = seg[index];
+				minDistance = distance;
+				nearest = segments[index];
 			}
 		}
-		return nearestPointOfPolygon;
+		return nearest;
 	}
-	private int FindExtremeLineIndex(List<Line> lines, bool YorX, int max, Line beh)
+	private int FindExtremeLineIndex(List<Line> lines, bool alongY, int oppositeIndex, Line reference)
 	{
-		double num = 0.0;
-		double num2 = 0.0;
-		double val2 = 0.0;
-		int index1 = -1;
-		int index2 = -1;
-		TSG.Point polygonPointByNumber1 = GetLineMidpoint(beh);
-		int index3;
-		for (index3 = 0; index3 < lines.Count; ++index3)
+		double maxDistance = 0.0;
+		double maxOtherDistance = 0.0;
+		double otherDistance = 0.0;
+		int otherIndex = -1;
+		int index = -1;
+		TSG.Point referenceMid = GetLineMidpoint(reference);
+		int i;
+		for (i = 0; i < lines.Count; ++i)
 		{
-			Line line = lines[index3];
-			double val1 = int.MaxValue;
-			TSG.Point polygonPointByNumber2 = GetLineMidpoint(line);
-			if (YorX)
+			Line line = lines[i];
+			double distance = int.MaxValue;
+			TSG.Point lineMid = GetLineMidpoint(line);
+			if (alongY)
 			{
-				if (max == index3 && Compare.LT(polygonPointByNumber1.X, polygonPointByNumber2.X) || max != index3 && Compare.GT(polygonPointByNumber1.X, polygonPointByNumber2.X))
-					val1 = Math.Abs(polygonPointByNumber1.X - polygonPointByNumber2.X);
+				if (oppositeIndex == i && Compare.LT(referenceMid.X, lineMid.X) || oppositeIndex != i && Compare.GT(referenceMid.X, lineMid.X))
+					distance = Math.Abs(referenceMid.X - lineMid.X);
 				else
-					val2 = Math.Abs(polygonPointByNumber1.X - polygonPointByNumber2.X);
+					otherDistance = Math.Abs(referenceMid.X - lineMid.X);
 			}
-			else if (max == index3 && Compare.LT(polygonPointByNumber1.Y, polygonPointByNumber2.Y) || max != index3 && Compare.GT(polygonPointByNumber1.Y, polygonPointByNumber2.Y))
-				val1 = Math.Abs(polygonPointByNumber1.Y - polygonPointByNumber2.Y);
+			else if (oppositeIndex == i && Compare.LT(referenceMid.Y, lineMid.Y) || oppositeIndex != i && Compare.GT(referenceMid.Y, lineMid.Y))
+				distance = Math.Abs(referenceMid.Y - lineMid.Y);
 			else
-				val2 = Math.Abs(polygonPointByNumber1.Y - polygonPointByNumber2.Y);
-			if (Compare.GT(val1, num))
+				otherDistance = Math.Abs(referenceMid.Y - lineMid.Y);
+			if (Compare.GT(distance, maxDistance))
 			{
-				num = val1;
-				index2 = index3;
+				maxDistance = distance;
+				index = i;
 			}
-			if (Compare.GT(val2, num2))
+			if (Compare.GT(otherDistance, maxOtherDistance))
 			{
-				num2 = val2;
-				index1 = index3;
+				maxOtherDistance = otherDistance;
+				otherIndex = i;
 			}
 		}
-		if (index2 != -1)
-			return index2;
+		if (index != -1)
+			return index;
 
-		index2 = index1;
-		return index2;
+		index = otherIndex;
+		return index;
 	}
 	private bool FindMatchingPolygonEdge(TSG.LineSegment seg, out TSG.LineSegment nearest)
 	{
@@ -108,26 +107,26 @@ internal partial class BearingBlockDrawer
 		return flag;
 
 	}
-	private TSG.LineSegment ExtendToLine(TSG.LineSegment polSeg, TSG.Vector dir, TSG.Line sara)
+	private TSG.LineSegment ExtendToLine(TSG.LineSegment polSeg, TSG.Vector dir, TSG.Line target)
 	{
 		TSG.LineSegment lineSegment = null;
-		TSG.Line line1 = new TSG.Line(polSeg.Point1, new TSG.Point(polSeg.Point1 + (TSG.Point)(2.0 * dir)));
-		TSG.Line line2 = new TSG.Line(polSeg.Point2, new TSG.Point(polSeg.Point2 + (TSG.Point)(2.0 * dir)));
-		TSG.LineSegment intersectionResult = Intersection.LineToLine(line1, sara);
+		TSG.Line line1 = new TSG.Line(polSeg.Point1, new TSG.Point(polSeg.Point1 + 2.0 * dir));
+		TSG.Line line2 = new TSG.Line(polSeg.Point2, new TSG.Point(polSeg.Point2 + 2.0 * dir));
+		TSG.LineSegment intersectionResult = Intersection.LineToLine(line1, target);
 		if (intersectionResult != null)
 		{
 			TSG.Point point = intersectionResult.Point1;
-			intersectionResult = Intersection.LineToLine(line2, sara);
+			intersectionResult = Intersection.LineToLine(line2, target);
 			if (intersectionResult != null)
 				lineSegment = new TSG.LineSegment(point, intersectionResult.Point1);
 		}
 		return lineSegment;
 	}
-	private void ClampToBounds(ref TSG.LineSegment divSeg)
+	private void ClampToBounds(ref TSG.LineSegment segment)
 	{
 		for (int index = 0; index < 2; ++index)
 		{
-			TSG.Point point = index == 0 ? divSeg.Point1 : divSeg.Point2;
+			TSG.Point point = index == 0 ? segment.Point1 : segment.Point2;
 			if (Compare.LT(point.X, this.LowerBound.X))
 				point.X = this.LowerBound.X;
 			else if (Compare.GT(point.X, this.MaxPoint.X))
@@ -137,9 +136,9 @@ internal partial class BearingBlockDrawer
 			else if (Compare.GT(point.Y, this.MaxPoint.Y))
 				point.Y = this.MaxPoint.Y;
 			if (index == 0)
-				divSeg.Point1 = point;
+				segment.Point1 = point;
 			else
-				divSeg.Point2 = point;
+				segment.Point2 = point;
 		}
 	}
 	private void TrimToPolygon(ref TSG.LineSegment seg)
@@ -201,7 +200,7 @@ internal partial class BearingBlockDrawer
 	{
 		bool flag = false;
 		List<TSG.Point> overlapPoints = new List<TSG.Point>();
-		TSG.LineSegment segPoly = new TSG.LineSegment();
+		TSG.LineSegment segPoly;
 		for (int index = 1; index < poly.Count; ++index)
 		{
 			segPoly = new TSG.LineSegment(poly[index - 1] as TSG.Point, poly[index] as TSG.Point);
@@ -223,43 +222,43 @@ internal partial class BearingBlockDrawer
 	public TSG.LineSegment ClipLineToPolygon(TSG.Line line, ArrayList polygon)
 	{
 		TSG.LineSegment result = null;
-		TSG.LineSegment segment = new TSG.LineSegment();
-		double num1 = Distance.PointToPoint(this.ClipSolid.MinimumPoint, this.ClipSolid.MaximumPoint);
+		TSG.LineSegment segment;
+		double maxLength = Distance.PointToPoint(this.ClipSolid.MinimumPoint, this.ClipSolid.MaximumPoint);
 		List<TSG.Point> pointList = new List<TSG.Point>();
 		for (int index = 1; index < polygon.Count; ++index)
 		{
 			segment = new TSG.LineSegment(polygon[index - 1] as TSG.Point, polygon[index] as TSG.Point);
 			result = Intersection.LineToLine(line, new TSG.Line(segment.Point1, segment.Point2));
-			if (result != null && Geo.IsPointInLineSegment2D(segment.Point1, segment.Point2, result.Point1) && Compare.LT(Distance.PointToPoint(result.Point1, line.Origin), num1))
+			if (result != null && Geo.IsPointInLineSegment2D(segment.Point1, segment.Point2, result.Point1) && Compare.LT(Distance.PointToPoint(result.Point1, line.Origin), maxLength))
 				pointList.Add(result.Point1);
 		}
 		if (pointList.Count < 2)
 		{
 			segment = new TSG.LineSegment(polygon[0] as TSG.Point, polygon[polygon.Count - 1] as TSG.Point);
 			result = Intersection.LineToLine(line, new TSG.Line(segment.Point1, segment.Point2));
-			if (result != null && Geo.IsPointInLineSegment2D(segment.Point1, segment.Point2, result.Point1) && Compare.LT(Distance.PointToPoint(result.Point1, line.Origin), num1))
+			if (result != null && Geo.IsPointInLineSegment2D(segment.Point1, segment.Point2, result.Point1) && Compare.LT(Distance.PointToPoint(result.Point1, line.Origin), maxLength))
 				pointList.Add(result.Point1);
 		}
-		if (pointList.Count >= 2 && !Geo.CompareTwoPoints2D(pointList[0], pointList[1]) && Compare.LT(Distance.PointToPoint(pointList[0], pointList[1]), num1))
+		if (pointList.Count >= 2 && !Geo.CompareTwoPoints2D(pointList[0], pointList[1]) && Compare.LT(Distance.PointToPoint(pointList[0], pointList[1]), maxLength))
 		{
 			result = new TSG.LineSegment();
-			double num2 = Distance.PointToPoint(line.Origin, line.Origin + (TSG.Point) line.Direction);
-			double num3 = Distance.PointToPoint(pointList[0], line.Origin + (TSG.Point) line.Direction);
-			double num4 = Distance.PointToPoint(pointList[0], line.Origin);
-			if (Compare.GT(num3, num2) || Compare.GT(num4, num2))
+			double lineLength = Distance.PointToPoint(line.Origin, line.Origin + line.Direction);
+			double firstToEnd = Distance.PointToPoint(pointList[0], line.Origin + line.Direction);
+			double firstToOrigin = Distance.PointToPoint(pointList[0], line.Origin);
+			if (Compare.GT(firstToEnd, lineLength) || Compare.GT(firstToOrigin, lineLength))
 				result.Point1 = pointList[0];
-			else if (Compare.GT(num3, num4))
+			else if (Compare.GT(firstToEnd, firstToOrigin))
 				result.Point1 = line.Origin;
 			else
-				result.Point1 = line.Origin + (TSG.Point) line.Direction;
-			double num5 = Distance.PointToPoint(pointList[1], line.Origin);
-			double num6 = Distance.PointToPoint(pointList[1], line.Origin + (TSG.Point) line.Direction);
-			if (Compare.GT(num5, num2) || Compare.GT(num6, num2))
+				result.Point1 = line.Origin + line.Direction;
+			double secondToOrigin = Distance.PointToPoint(pointList[1], line.Origin);
+			double secondToEnd = Distance.PointToPoint(pointList[1], line.Origin + line.Direction);
+			if (Compare.GT(secondToOrigin, lineLength) || Compare.GT(secondToEnd, lineLength))
 				result.Point2 = pointList[1];
-			else if (Compare.GT(Distance.PointToPoint(result.Point1, line.Origin), Distance.PointToPoint(result.Point1, line.Origin + (TSG.Point) line.Direction)))
+			else if (Compare.GT(Distance.PointToPoint(result.Point1, line.Origin), Distance.PointToPoint(result.Point1, line.Origin + line.Direction)))
 				result.Point2 = line.Origin;
 			else
-				result.Point2 = line.Origin + (TSG.Point) line.Direction;
+				result.Point2 = line.Origin + line.Direction;
 		}
 		else
 			result = null;
@@ -270,9 +269,9 @@ internal partial class BearingBlockDrawer
 	public List<TSG.Point> GetNearestEdgeHits(TSG.LineSegment line, TSM.Polygon poly)
 	{
 		List<TSG.Point> pointList = new List<TSG.Point>();
-		Line line1 = new Line();
+		Line line1;
 		Line line2 = new Line(line.Point1, line.Point2);
-		double num1 = 0.0;
+		double maxDistance = 0.0;
 		for (int index1 = 1; index1 <= poly.Points.Count; ++index1)
 		{
 			if (index1 < poly.Points.Count)
@@ -285,10 +284,10 @@ internal partial class BearingBlockDrawer
 			LineSegment lineSegment = Intersection.LineToLine(line2, line1);
 			if (lineSegment != null && Geo.IsPointInsidePolygon2D(this.Outline, lineSegment.Point1))
 			{
-				double num3 = Distance.PointToPoint(line.Point1, lineSegment.Point1);
-				if (Compare.GT(num3, num1))
+				double distance = Distance.PointToPoint(line.Point1, lineSegment.Point1);
+				if (Compare.GT(distance, maxDistance))
 				{
-					num1 = num3;
+					maxDistance = distance;
 					pointList = new List<TSG.Point>();
 					pointList.Add(lineSegment.Point1);
 					if (!Geo.CompareTwoPoints2D(lineSegment.Point1, lineSegment.Point2))
@@ -315,10 +314,10 @@ internal partial class BearingBlockDrawer
 		}
 		List<TSG.Point> pointList = new List<TSG.Point>();
 		TSG.Vector vector = !trapezium ? new TSG.Vector(0.0, 100.0, 0.0) : new TSG.Vector(100.0, 0.0, 0.0);
-		LineSegment intersectionResult1 = Intersection.LineToLine(new Line(lineSeg.Point1, lineSeg.Point2), new Line(point2, new TSG.Point(point2 - (TSG.Point) vector)));
+		LineSegment intersectionResult1 = Intersection.LineToLine(new Line(lineSeg.Point1, lineSeg.Point2), new Line(point2, new TSG.Point(point2 - vector)));
 		if (intersectionResult1 != null)
 			pointList.Add(intersectionResult1.Point1);
-		intersectionResult1 = Intersection.LineToLine(new Line(lineSeg.Point1, lineSeg.Point2), new Line(point1, new TSG.Point(point1 + (TSG.Point) vector)));
+		intersectionResult1 = Intersection.LineToLine(new Line(lineSeg.Point1, lineSeg.Point2), new Line(point1, new TSG.Point(point1 + vector)));
 		if (intersectionResult1 != null)
 			pointList.Add(intersectionResult1.Point1);
 		if (pointList.Count != 2 || Geo.CompareTwoPoints2D(pointList[0], pointList[1]))
@@ -354,32 +353,32 @@ internal partial class BearingBlockDrawer
 			seg.Point1 = farthestPoint;
 	}
 
-	private void FindClosestPointPair(List<TSG.LineSegment> cabSeg, ref TSG.Point firstPoint, ref TSG.Point secondPoint)
+	private void FindClosestPointPair(List<TSG.LineSegment> segments, ref TSG.Point firstPoint, ref TSG.Point secondPoint)
 	{
-		double num1 = Distance.PointToPoint(firstPoint, secondPoint);
-		for (int index = 1; index < cabSeg.Count; ++index)
+		double distance = Distance.PointToPoint(firstPoint, secondPoint);
+		for (int index = 1; index < segments.Count; ++index)
 		{
-			double num2 = Distance.PointToPoint(firstPoint, cabSeg[index].Point1);
-			double num3 = Distance.PointToPoint(secondPoint, cabSeg[index].Point1);
-			if (!Compare.GT(num2, num1) && !Compare.GT(num3, num1))
+			double firstToStart = Distance.PointToPoint(firstPoint, segments[index].Point1);
+			double secondToStart = Distance.PointToPoint(secondPoint, segments[index].Point1);
+			if (!Compare.GT(firstToStart, distance) && !Compare.GT(secondToStart, distance))
 				continue;
-			if (Compare.GT(num2, num3))
+			if (Compare.GT(firstToStart, secondToStart))
 			{
-				double num4 = Distance.PointToPoint(firstPoint, cabSeg[index].Point2);
-				if (Compare.GT(num2, num4))
-					secondPoint = cabSeg[index].Point1;
+				double firstToEnd = Distance.PointToPoint(firstPoint, segments[index].Point2);
+				if (Compare.GT(firstToStart, firstToEnd))
+					secondPoint = segments[index].Point1;
 				else
-					secondPoint = cabSeg[index].Point2;
+					secondPoint = segments[index].Point2;
 			}
 			else
 			{
-				double num5 = Distance.PointToPoint(secondPoint, cabSeg[index].Point2);
-				if (Compare.GT(num5, num3))
-					firstPoint = cabSeg[index].Point2;
+				double secondToEnd = Distance.PointToPoint(secondPoint, segments[index].Point2);
+				if (Compare.GT(secondToEnd, secondToStart))
+					firstPoint = segments[index].Point2;
 				else
-					firstPoint = cabSeg[index].Point1;
+					firstPoint = segments[index].Point1;
 			}
-			num1 = Distance.PointToPoint(firstPoint, secondPoint);
+			distance = Distance.PointToPoint(firstPoint, secondPoint);
 		}
 	}
 }
