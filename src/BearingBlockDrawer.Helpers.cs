@@ -17,42 +17,40 @@ internal partial class BearingBlockDrawer
             return result;
         }
         Polygon add = entry.Outline;
-        for (int num = 0; num < BeamEntries.Count; num++)
+        for (int index = 0; index < BeamEntries.Count; index++)
         {
-            BeamEntry candidate = BeamEntries[num];
+            BeamEntry candidate = BeamEntries[index];
             if (entry.Shape != candidate.Shape || candidate.IsAlongY != entry.IsAlongY || !cs_net_lib.Compare.EQ(candidate.Height, entry.Height) || (!cs_net_lib.Geo.CompareTwoPoints2D(entry.Normal, candidate.Normal) && !cs_net_lib.Geo.CompareTwoPoints2D(entry.Normal, -1.0 * candidate.Normal)))
             {
                 continue;
             }
             Polygon polygon = candidate.Outline;
             cs_net_lib.PolygonOperation polygonOperation = new cs_net_lib.PolygonOperation();
-            List<cs_net_lib.PolygonOperation.PolygonWithHoles> list = polygonOperation.PolygonOperations(polygon, add, cs_net_lib.PolygonOperation.PolygonOperationsEnum.INTERSECT);
-            if (list.Count > 0 && list[0].contourPolygon.Points.Count > 2)
+            List<cs_net_lib.PolygonOperation.PolygonWithHoles> results = polygonOperation.PolygonOperations(polygon, add, cs_net_lib.PolygonOperation.PolygonOperationsEnum.INTERSECT);
+            if (results.Count > 0 && results[0].contourPolygon.Points.Count > 2)
             {
                 break;
             }
-            for (int i2 = 0; i2 < add.Points.Count; i2++)
+            for (int i = 0; i < add.Points.Count; i++)
             {
-                List<LineSegment> list2 = (i2 == 0) ? cs_net_lib.Geo.CutLineByPolygon2D(new LineSegment(add.Points[add.Points.Count - 1] as Point, add.Points[i2] as Point), polygon, true, false) : cs_net_lib.Geo.CutLineByPolygon2D(new LineSegment(add.Points[i2 - 1] as Point, add.Points[i2] as Point), polygon, true, false);
-                if (list2.Count <= 0)
+                List<LineSegment> crossings = (i == 0) ? cs_net_lib.Geo.CutLineByPolygon2D(new LineSegment(add.Points[add.Points.Count - 1] as Point, add.Points[i] as Point), polygon, true, false) : cs_net_lib.Geo.CutLineByPolygon2D(new LineSegment(add.Points[i - 1] as Point, add.Points[i] as Point), polygon, true, false);
+                if (crossings.Count <= 0)
                 {
                     continue;
                 }
-                cs_net_lib.PolygonOperation polygonOperation2 = new cs_net_lib.PolygonOperation();
-                list = polygonOperation2.PolygonOperations(polygon, add, cs_net_lib.PolygonOperation.PolygonOperationsEnum.UNION);
-                if (list.Count <= 0)
+                results = polygonOperation.PolygonOperations(polygon, add, cs_net_lib.PolygonOperation.PolygonOperationsEnum.UNION);
+                if (results.Count <= 0)
                 {
                     continue;
                 }
-                Polygon polygon2 = new Polygon();
-                polygon2 = list[0].contourPolygon;
-                RemoveCollinearPoints(ref polygon2);
-                List<Polygon> list3 = new List<Polygon>();
-                if (ClipToBoundary(ref polygon2, ref list3))
+                Polygon union = results[0].contourPolygon;
+                RemoveCollinearPoints(ref union);
+                List<Polygon> holes = new List<Polygon>();
+                if (ClipToBoundary(ref union, ref holes))
                 {
-                    entry.Outline = polygon2;
-                    entry.Holes = list3;
-                    result = num;
+                    entry.Outline = union;
+                    entry.Holes = holes;
+                    result = index;
                     break;
                 }
             }
@@ -72,31 +70,31 @@ internal partial class BearingBlockDrawer
         {
             return;
         }
-        double num = 0.0;
-        for (int i2 = 0; i2 < segments.Count - 1; i2++)
+        double maxDistance = 0.0;
+        for (int i = 0; i < segments.Count - 1; i++)
         {
-            for (int num2 = i2 + 1; num2 < segments.Count; num2++)
+            for (int j = i + 1; j < segments.Count; j++)
             {
-                if (cs_net_lib.Compare.ZR(Distance.PointToLine(GetLineMidpoint(segments[i2].Edge), segments[num2].Edge)))
+                if (cs_net_lib.Compare.ZR(Distance.PointToLine(GetLineMidpoint(segments[i].Edge), segments[j].Edge)))
                 {
-                    segments.RemoveAt(num2);
-                    if (second > num2)
+                    segments.RemoveAt(j);
+                    if (second > j)
                     {
                         second--;
                     }
-                    num2--;
+                    j--;
                     continue;
                 }
-                Vector vector = new Vector((Point)segments[i2].Edge.Direction);
+                Vector vector = new Vector(segments[i].Edge.Direction);
                 vector.Normalize();
-                double num3 = vector.Dot(new Vector(GetLineMidpoint(segments[num2].Edge) - segments[i2].Edge.Origin));
-                Point point = new Point(segments[i2].Edge.Origin + num3 * vector);
-                double num4 = Distance.PointToPoint(GetLineMidpoint(segments[num2].Edge), point);
-                if (cs_net_lib.Compare.GT(num4, num))
+                double projection = vector.Dot(new Vector(GetLineMidpoint(segments[j].Edge) - segments[i].Edge.Origin));
+                Point point = new Point(segments[i].Edge.Origin + projection * vector);
+                double distance = Distance.PointToPoint(GetLineMidpoint(segments[j].Edge), point);
+                if (cs_net_lib.Compare.GT(distance, maxDistance))
                 {
-                    num = num4;
-                    first = i2;
-                    second = num2;
+                    maxDistance = distance;
+                    first = i;
+                    second = j;
                 }
             }
         }
@@ -122,7 +120,7 @@ internal partial class BearingBlockDrawer
         for (int i = 0; i < segments.Count; i++)
         {
             Point origin = segments[i].Edge.Origin;
-            Point point = origin + (Point)segments[i].Edge.Direction;
+            Point point = origin + segments[i].Edge.Direction;
             if (cs_net_lib.Compare.GT(origin.Y, point.Y) || (cs_net_lib.Compare.EQ(origin.Y, point.Y) && cs_net_lib.Compare.GT(origin.X, point.X)))
             {
                 CutSegment value = segments[i];
@@ -151,7 +149,7 @@ internal partial class BearingBlockDrawer
         }
     }
 
-    private void SelectBestEdgePair(ref List<CutSegment> edges, ref LineSegment reference, ref LineSegment secondary, bool option)
+    private void SelectBestEdgePair(ref List<CutSegment> edges, ref LineSegment reference, ref LineSegment secondary, bool alongY)
     {
         if (edges.Count > 1)
         {
@@ -164,20 +162,20 @@ internal partial class BearingBlockDrawer
         {
             if (reference != null)
             {
-                double distanceBetweenTwoLineSegments3D = cs_net_lib.Geo.GetDistanceBetweenTwoLineSegments3D(edges[0].EdgeSegment.Point1, edges[0].EdgeSegment.Point2, reference.Point1, reference.Point2, false);
+                double distance = cs_net_lib.Geo.GetDistanceBetweenTwoLineSegments3D(edges[0].EdgeSegment.Point1, edges[0].EdgeSegment.Point2, reference.Point1, reference.Point2, false);
                 for (int j = 2; j < edges.Count; j++)
                 {
-                    Vector vector = new Vector((Point)edges[0].Edge.Direction);
+                    Vector vector = new Vector(edges[0].Edge.Direction);
                     vector.Normalize();
-                    Vector vector2 = new Vector((Point)edges[j].Edge.Direction);
+                    Vector vector2 = new Vector(edges[j].Edge.Direction);
                     vector2.Normalize();
                     if (cs_net_lib.Geo.CompareTwoPoints2D(vector, vector2) || cs_net_lib.Geo.CompareTwoPoints2D(vector, vector2 * -1.0))
                     {
-                        double distanceBetweenTwoLineSegments3D2 = cs_net_lib.Geo.GetDistanceBetweenTwoLineSegments3D(edges[j].EdgeSegment.Point1, edges[j].EdgeSegment.Point2, reference.Point1, reference.Point2, false);
-                        if (cs_net_lib.Compare.GT(distanceBetweenTwoLineSegments3D2, distanceBetweenTwoLineSegments3D))
+                        double candidateDistance = cs_net_lib.Geo.GetDistanceBetweenTwoLineSegments3D(edges[j].EdgeSegment.Point1, edges[j].EdgeSegment.Point2, reference.Point1, reference.Point2, false);
+                        if (cs_net_lib.Compare.GT(candidateDistance, distance))
                         {
                             edges[0] = edges[j];
-                            distanceBetweenTwoLineSegments3D = distanceBetweenTwoLineSegments3D2;
+                            distance = candidateDistance;
                         }
                     }
                 }
@@ -188,17 +186,17 @@ internal partial class BearingBlockDrawer
         {
             return;
         }
-        double distanceBetweenTwoLineSegments3D3 = cs_net_lib.Geo.GetDistanceBetweenTwoLineSegments3D(edges[1].EdgeSegment.Point1, edges[1].EdgeSegment.Point2, reference.Point1, reference.Point2, false);
-        double distanceBetweenTwoLineSegments3D4 = cs_net_lib.Geo.GetDistanceBetweenTwoLineSegments3D(edges[0].EdgeSegment.Point1, edges[0].EdgeSegment.Point2, reference.Point1, reference.Point2, false);
-        if (cs_net_lib.Compare.ZR(distanceBetweenTwoLineSegments3D3) && cs_net_lib.Compare.ZR(distanceBetweenTwoLineSegments3D4))
+        double secondDistance = cs_net_lib.Geo.GetDistanceBetweenTwoLineSegments3D(edges[1].EdgeSegment.Point1, edges[1].EdgeSegment.Point2, reference.Point1, reference.Point2, false);
+        double firstDistance = cs_net_lib.Geo.GetDistanceBetweenTwoLineSegments3D(edges[0].EdgeSegment.Point1, edges[0].EdgeSegment.Point2, reference.Point1, reference.Point2, false);
+        if (cs_net_lib.Compare.ZR(secondDistance) && cs_net_lib.Compare.ZR(firstDistance))
         {
             reference = null;
             secondary = null;
             return;
         }
-        if (cs_net_lib.Compare.ZR(distanceBetweenTwoLineSegments3D3) || cs_net_lib.Compare.ZR(distanceBetweenTwoLineSegments3D4))
+        if (cs_net_lib.Compare.ZR(secondDistance) || cs_net_lib.Compare.ZR(firstDistance))
         {
-            if (cs_net_lib.Compare.ZR(distanceBetweenTwoLineSegments3D3))
+            if (cs_net_lib.Compare.ZR(secondDistance))
             {
                 edges.RemoveAt(1);
             }
@@ -207,7 +205,7 @@ internal partial class BearingBlockDrawer
                 edges.RemoveAt(0);
             }
         }
-        else if (cs_net_lib.Compare.GT(distanceBetweenTwoLineSegments3D3, distanceBetweenTwoLineSegments3D4))
+        else if (cs_net_lib.Compare.GT(secondDistance, firstDistance))
         {
             edges.RemoveAt(0);
         }
@@ -227,10 +225,10 @@ internal partial class BearingBlockDrawer
 
     private Point GetLineMidpoint(Line line)
     {
-        double num = Distance.PointToPoint(line.Origin, line.Origin + (Point)line.Direction);
-        Vector vector = new Vector((Point)line.Direction);
+        double length = Distance.PointToPoint(line.Origin, line.Origin + line.Direction);
+        Vector vector = new Vector(line.Direction);
         vector.Normalize();
-        return new Point(line.Origin + vector * (num / 2.0));
+        return new Point(line.Origin + vector * (length / 2.0));
     }
 
     private void SplitOutlineByOrientation()
@@ -244,7 +242,7 @@ internal partial class BearingBlockDrawer
             Point point2 = Outline.Points[i] as Point;
             Vector vector = new Vector(point2 - point);
             vector.Normalize();
-            if (cs_net_lib.Compare.GE(Math.Abs(((Point)vector).Y), Math.Abs(((Point)vector).X)))
+            if (cs_net_lib.Compare.GE(Math.Abs(vector.Y), Math.Abs(vector.X)))
             {
                 LinesAlongY.Add(new Line(point, point2));
             }
@@ -376,7 +374,7 @@ internal partial class BearingBlockDrawer
 
     private int CompareLinesByLength(Line first, Line second)
     {
-        if (cs_net_lib.Compare.GT(Distance.PointToPoint(first.Origin, first.Origin + (Point)first.Direction), Distance.PointToPoint(second.Origin, second.Origin + (Point)second.Direction)))
+        if (cs_net_lib.Compare.GT(Distance.PointToPoint(first.Origin, first.Origin + first.Direction), Distance.PointToPoint(second.Origin, second.Origin + second.Direction)))
         {
             return -1;
         }
@@ -438,13 +436,13 @@ internal partial class BearingBlockDrawer
         return result;
     }
 
-    private int GetDimensions(int option, out double height, out double startOffset, out double inOffset)
+    private int GetDimensions(int classList, out double height, out double startOffset, out double insideOffset)
     {
         int result = 0;
         startOffset = Settings.StartOffsetOption1;
-        inOffset = Settings.InOffsetOption1;
+        insideOffset = Settings.InOffsetOption1;
         height = Settings.BlockHeight;
-        switch (option)
+        switch (classList)
         {
             case 1:
                 result = Settings.Class1Option;
@@ -452,13 +450,13 @@ internal partial class BearingBlockDrawer
             case 2:
                 result = Settings.Class2Option;
                 startOffset = Settings.StartOffsetOption2;
-                inOffset = Settings.InOffsetOption2;
+                insideOffset = Settings.InOffsetOption2;
                 height = Settings.BlockHeight2;
                 break;
             case 3:
                 result = Settings.Class3Option;
                 startOffset = Settings.StartOffsetOption3;
-                inOffset = Settings.InOffsetOption3;
+                insideOffset = Settings.InOffsetOption3;
                 height = Settings.BlockHeight3;
                 break;
         }
@@ -478,8 +476,7 @@ internal partial class BearingBlockDrawer
         for (int i = 0; i < polygons.Count; i++)
         {
             Polygon polygon = polygons[i];
-            Color c = null;
-            DrawPolygon(polygon, c);
+            DrawPolygon(polygon);
         }
     }
 
@@ -507,7 +504,7 @@ internal partial class BearingBlockDrawer
 
     public void DrawPolygon(Polygon polygon, Color color = null)
     {
-        if ((object)polygon == null || polygon.Points.Count < 2)
+        if (polygon == null || polygon.Points.Count < 2)
         {
             return;
         }
@@ -517,16 +514,13 @@ internal partial class BearingBlockDrawer
         {
             if (point != null)
             {
-                Point point4 = point;
                 item = polygon.Points[i] as Point;
-                LineSegment segment = new LineSegment(point4, item);
+                LineSegment segment = new LineSegment(point, item);
                 DrawSegment(segment, color);
                 point = item;
             }
         }
-        Point point3 = item;
-        item = polygon.Points[0] as Point;
-        LineSegment closing = new LineSegment(point3, item);
+        LineSegment closing = new LineSegment(item, polygon.Points[0] as Point);
         DrawSegment(closing, color);
     }
 
