@@ -7,26 +7,26 @@ using cs_net_lib;
 
 internal partial class BearingBlockDrawer
 {
-    private void ApplyCutOffset(ref Tekla.Structures.Geometry3d.LineSegment originalLineSegment, ref Tekla.Structures.Geometry3d.LineSegment offSetLineSegment, ref List<Tekla.Structures.Model.Polygon> polygons, Tekla.Structures.Geometry3d.Vector modNormal, double inititalOffsetValue, double offSetModValue, Tekla.Structures.Model.Polygon boundingBox, bool considerBoundingBox)
+    private void ApplyCutOffset(ref Tekla.Structures.Geometry3d.LineSegment originalLineSegment, ref Tekla.Structures.Geometry3d.LineSegment offSetLineSegment, ref List<Tekla.Structures.Model.Polygon> polygons, Tekla.Structures.Geometry3d.Vector normal, double startOffset, double insideOffset, Tekla.Structures.Model.Polygon boundingBox, bool considerBoundingBox)
     {
-        Tekla.Structures.Geometry3d.Line OpeningCalculationLine = new Tekla.Structures.Geometry3d.Line(originalLineSegment.Point1, new Tekla.Structures.Geometry3d.Point(originalLineSegment.Point1 - modNormal * 100));
+        Tekla.Structures.Geometry3d.Line OpeningCalculationLine = new Tekla.Structures.Geometry3d.Line(originalLineSegment.Point1, new Tekla.Structures.Geometry3d.Point(originalLineSegment.Point1 - normal * 100));
         Tekla.Structures.Geometry3d.Point originalLinePoint = null;
         Tekla.Structures.Geometry3d.LineSegment OpeningLineSegment = Tekla.Structures.Geometry3d.Intersection.LineToLine(OpeningCalculationLine, new Tekla.Structures.Geometry3d.Line(offSetLineSegment.Point1, offSetLineSegment.Point2));
         if (OpeningLineSegment != null)
         {
             originalLinePoint = OpeningLineSegment.Point1;
             double OpeningLineDistance = Math.Round(Tekla.Structures.Geometry3d.Distance.PointToPoint(originalLineSegment.Point1, originalLinePoint), 4);
-            if (Compare.LT(OpeningLineDistance - inititalOffsetValue, Settings.MinNotchWidth) && Compare.LT(offSetModValue , (Settings.MinNotchWidth - (OpeningLineDistance - inititalOffsetValue))))
-                offSetModValue = Settings.MinNotchWidth - (OpeningLineDistance - inititalOffsetValue);
+            if (Compare.LT(OpeningLineDistance - startOffset, Settings.MinNotchWidth) && Compare.LT(insideOffset , (Settings.MinNotchWidth - (OpeningLineDistance - startOffset))))
+                insideOffset = Settings.MinNotchWidth - (OpeningLineDistance - startOffset);
         }
 
-        if (Compare.NZ(inititalOffsetValue) || Compare.NZ(offSetModValue))
+        if (Compare.NZ(startOffset) || Compare.NZ(insideOffset))
         {
             bool originalIsZero = false;
             bool nextIsZero = false;
-            if (Compare.ZR(inititalOffsetValue))
+            if (Compare.ZR(startOffset))
                 originalIsZero = true;
-            if (Compare.ZR(offSetModValue))
+            if (Compare.ZR(insideOffset))
                 nextIsZero = true;
 
             for (int i = 0; i < polygons.Count; i++)
@@ -54,10 +54,10 @@ internal partial class BearingBlockDrawer
                             Tekla.Structures.Geometry3d.Point intersection = GetLineMidpoint(new Tekla.Structures.Geometry3d.Line(first, secondPoint));
                             if (Geo.IsPointInLineSegment2D(originalLineSegment.Point1, originalLineSegment.Point2, intersection))
                             {
-                                first = first + (Tekla.Structures.Geometry3d.Point)(modNormal * inititalOffsetValue);
-                                secondPoint = secondPoint + (Tekla.Structures.Geometry3d.Point)(modNormal * inititalOffsetValue);
+                                first = first + normal * startOffset;
+                                secondPoint = secondPoint + normal * startOffset;
 
-                                if (Compare.LT(inititalOffsetValue, 0))
+                                if (Compare.LT(startOffset, 0))
                                     isFirstChanged = true;
                                 else
                                     isSecondChanged = true;
@@ -74,10 +74,10 @@ internal partial class BearingBlockDrawer
                             Tekla.Structures.Geometry3d.Point intersection = GetLineMidpoint(new Tekla.Structures.Geometry3d.Line(first, secondPoint));
                             if (Geo.IsPointInLineSegment2D(offSetLineSegment.Point1, offSetLineSegment.Point2, intersection))
                             {
-                                first = first + (Tekla.Structures.Geometry3d.Point)(modNormal * offSetModValue);
-                                secondPoint = secondPoint + (Tekla.Structures.Geometry3d.Point)(modNormal * offSetModValue);
+                                first = first + normal * insideOffset;
+                                secondPoint = secondPoint + normal * insideOffset;
 
-                                if (Compare.GT(offSetModValue, 0))
+                                if (Compare.GT(insideOffset, 0))
                                     isFirstChanged = true;
                                 else
                                     isSecondChanged = true;
@@ -134,13 +134,13 @@ internal partial class BearingBlockDrawer
 
             if (!originalIsZero)
             {
-                originalLineSegment.Point1 = originalLineSegment.Point1 + (Tekla.Structures.Geometry3d.Point)(modNormal * inititalOffsetValue);
-                originalLineSegment.Point2 = originalLineSegment.Point2 + (Tekla.Structures.Geometry3d.Point)(modNormal * inititalOffsetValue);
+                originalLineSegment.Point1 = originalLineSegment.Point1 + normal * startOffset;
+                originalLineSegment.Point2 = originalLineSegment.Point2 + normal * startOffset;
             }
             if (!nextIsZero)
             {
-                offSetLineSegment.Point1 = offSetLineSegment.Point1 + (Tekla.Structures.Geometry3d.Point)(modNormal * offSetModValue);
-                offSetLineSegment.Point2 = offSetLineSegment.Point2 + (Tekla.Structures.Geometry3d.Point)(modNormal * offSetModValue);
+                offSetLineSegment.Point1 = offSetLineSegment.Point1 + normal * insideOffset;
+                offSetLineSegment.Point2 = offSetLineSegment.Point2 + normal * insideOffset;
             }
         }
 
@@ -168,31 +168,30 @@ internal partial class BearingBlockDrawer
         }
     }
 
-    private bool CutPolygonsFromPlate(List<Tekla.Structures.Model.Polygon> boundingBoxes, ref Tekla.Structures.Model.ContourPlate slabWithHallowCore, double slabThickness, int topOrBottom, List<int> notAllowedBBXes)
+    private bool CutPolygonsFromPlate(List<Tekla.Structures.Model.Polygon> holes, ref Tekla.Structures.Model.ContourPlate plate, double height, int zSign, List<int> cutIndices)
     {
         List<Tekla.Structures.Model.Polygon> validatedBoundBoxes = new List<Tekla.Structures.Model.Polygon>();
         bool returnedLogical = false;
         bool returned = false;
 
-        for (int i = 0; i < boundingBoxes.Count; i++)
+        for (int i = 0; i < holes.Count; i++)
         {
-            if (!notAllowedBBXes.Contains(i))
+            if (!cutIndices.Contains(i))
                 continue;
 
-            Tekla.Structures.Model.Polygon boundingBoxPoints = boundingBoxes[i];
+            Tekla.Structures.Model.Polygon boundingBoxPoints = holes[i];
 
             cs_net_lib.PolygonOperation poly = new cs_net_lib.PolygonOperation();
-            Tekla.Structures.Model.Polygon slabPoints = CreateRoundedPolygon(slabWithHallowCore.Contour.ContourPoints);
-            List<cs_net_lib.PolygonOperation.PolygonWithHoles> outP = poly.PolygonOperations(slabPoints, boundingBoxPoints, cs_net_lib.PolygonOperation.PolygonOperationsEnum.DIFFERENCE);
+            Tekla.Structures.Model.Polygon platePoints = CreateRoundedPolygon(plate.Contour.ContourPoints);
+            List<cs_net_lib.PolygonOperation.PolygonWithHoles> outP = poly.PolygonOperations(platePoints, boundingBoxPoints, cs_net_lib.PolygonOperation.PolygonOperationsEnum.DIFFERENCE);
 
             if (outP.Count > 0)
             {
                 for (int k = 0; k < outP.Count; k++)
                 {
-                    Tekla.Structures.Model.Polygon outPolygonOnly = new Tekla.Structures.Model.Polygon();
-                    outPolygonOnly = outP[k].contourPolygon;
+                    Tekla.Structures.Model.Polygon outPolygonOnly = outP[k].contourPolygon;
                     RemoveCollinearPoints(ref outPolygonOnly);
-                    if (outPolygonOnly.Points.Count > 2 && !IsSameCyclicPolygon(outPolygonOnly, slabPoints))
+                    if (outPolygonOnly.Points.Count > 2 && !IsSameCyclicPolygon(outPolygonOnly, platePoints))
                         validatedBoundBoxes.Add(outPolygonOnly);
                 }
             }
@@ -209,32 +208,32 @@ internal partial class BearingBlockDrawer
             for (int i = 0; i < validatedBoundBoxes.Count; i++)
             {
                 Tekla.Structures.Model.BooleanPart booleanPart = new Tekla.Structures.Model.BooleanPart();
-                booleanPart.Father = slabWithHallowCore;
+                booleanPart.Father = plate;
 
-                Tekla.Structures.Model.ContourPlate newSlab = new Tekla.Structures.Model.ContourPlate();
+                Tekla.Structures.Model.ContourPlate cutPlate = new Tekla.Structures.Model.ContourPlate();
                 Tekla.Structures.Model.Polygon temp = validatedBoundBoxes[i];
                 for (int k = 0; k < temp.Points.Count; k++)
                 {
                     Tekla.Structures.Model.ContourPoint contourPolygon = new Tekla.Structures.Model.ContourPoint(temp.Points[k] as Tekla.Structures.Geometry3d.Point, null);
-                    newSlab.AddContourPoint(contourPolygon);
+                    cutPlate.AddContourPoint(contourPolygon);
                 }
 
-                newSlab.Material.MaterialString = Info.Material;
-                newSlab.Class = ResourceStringTable.LookupString(26787);
+                cutPlate.Material.MaterialString = Info.Material;
+                cutPlate.Class = ResourceStringTable.LookupString(26787);
 
-                if (topOrBottom == 1)
-                    newSlab.Position.Depth = Tekla.Structures.Model.Position.DepthEnum.FRONT;
+                if (zSign == 1)
+                    cutPlate.Position.Depth = Tekla.Structures.Model.Position.DepthEnum.FRONT;
                 else
-                    newSlab.Position.Depth = Tekla.Structures.Model.Position.DepthEnum.BEHIND;
+                    cutPlate.Position.Depth = Tekla.Structures.Model.Position.DepthEnum.BEHIND;
 
-                newSlab.Profile.ProfileString = ResourceStringTable.LookupString(26796) + slabThickness.ToString().Replace(',', '.');
+                cutPlate.Profile.ProfileString = ResourceStringTable.LookupString(26796) + height.ToString().Replace(',', '.');
 
-                if (newSlab.Insert())
+                if (cutPlate.Insert())
                 {
-                    booleanPart.SetOperativePart(newSlab);
-                    if (!booleanPart.Insert() || slabWithHallowCore.GetSolid() == null)
+                    booleanPart.SetOperativePart(cutPlate);
+                    if (!booleanPart.Insert() || plate.GetSolid() == null)
                         booleanPart.Delete();
-                    newSlab.Delete();
+                    cutPlate.Delete();
                 }
             }
         }
@@ -249,61 +248,61 @@ internal partial class BearingBlockDrawer
         return returnedLogical;
     }
 
-    private int GetDirectionSign(Tekla.Structures.Geometry3d.LineSegment fline , Tekla.Structures.Geometry3d.Point Line, bool xMax)
+    private int GetDirectionSign(Tekla.Structures.Geometry3d.LineSegment segment , Tekla.Structures.Geometry3d.Point point, bool alongY)
     {
         int result = 1;
-        Tekla.Structures.Geometry3d.Vector fLine = new Tekla.Structures.Geometry3d.Vector(fline.Point2 - fline.Point1);
-        double fLineLength = fLine.Normalize();
-        bool isXmax = Compare.GE(Math.Abs(fLine.Y), Math.Abs(fLine.X));
-        bool isXValueNegative = IsPointOnPositiveSide(fline, Line, isXmax);
+        Tekla.Structures.Geometry3d.Vector direction = new Tekla.Structures.Geometry3d.Vector(segment.Point2 - segment.Point1);
+        direction.Normalize();
+        bool segmentAlongY = Compare.GE(Math.Abs(direction.Y), Math.Abs(direction.X));
+        bool onPositiveSide = IsPointOnPositiveSide(segment, point, segmentAlongY);
         
-        xMax = isXmax;
-        if (!xMax && ((Compare.LT(fLine.X, 0) && !isXValueNegative) || (Compare.GT(fLine.X, 0) & isXValueNegative)))
+        alongY = segmentAlongY;
+        if (!alongY && ((Compare.LT(direction.X, 0) && !onPositiveSide) || (Compare.GT(direction.X, 0) & onPositiveSide)))
             return -1;
-        else if (xMax)
+        else if (alongY)
         {
-            if ((Compare.LT(fLine.Y, 0) & isXValueNegative))
+            if ((Compare.LT(direction.Y, 0) & onPositiveSide))
                 return -1;
-            else if (Compare.GT(fLine.Y, 0) && !isXValueNegative)
+            else if (Compare.GT(direction.Y, 0) && !onPositiveSide)
                 return -1;
         }
         return result;
     }
  
-    private bool IsNearestPointOnPositiveSide(Tekla.Structures.Geometry3d.LineSegment fline, ArrayList SLine,  bool xMax)
+    private bool IsNearestPointOnPositiveSide(Tekla.Structures.Geometry3d.LineSegment segment, ArrayList points,  bool alongY)
     {
-        Tekla.Structures.Geometry3d.Vector fLine = new Tekla.Structures.Geometry3d.Vector(fline.Point2 - fline.Point1);
-        double max = 2147483647;
-        Tekla.Structures.Geometry3d.Point referenceIntersection = SLine[0] as Tekla.Structures.Geometry3d.Point;
-        for (int i = 0; i < SLine.Count; i++)
+        Tekla.Structures.Geometry3d.Vector direction = new Tekla.Structures.Geometry3d.Vector(segment.Point2 - segment.Point1);
+        double minDistance = int.MaxValue;
+        Tekla.Structures.Geometry3d.Point referenceIntersection = points[0] as Tekla.Structures.Geometry3d.Point;
+        for (int i = 0; i < points.Count; i++)
         {
-            if (Geo.IsPointInLineSegment2D(fline.Point1, fline.Point2, SLine[i] as Tekla.Structures.Geometry3d.Point))
+            if (Geo.IsPointInLineSegment2D(segment.Point1, segment.Point2, points[i] as Tekla.Structures.Geometry3d.Point))
                 continue;
 
-            Tekla.Structures.Geometry3d.Vector modP = new Tekla.Structures.Geometry3d.Vector((SLine[i] as Tekla.Structures.Geometry3d.Point) - fline.Point1);
-            double distance = fLine.Dot(modP);
-            if (Compare.LT(Math.Abs(distance), max))
+            Tekla.Structures.Geometry3d.Vector modP = new Tekla.Structures.Geometry3d.Vector((points[i] as Tekla.Structures.Geometry3d.Point) - segment.Point1);
+            double distance = direction.Dot(modP);
+            if (Compare.LT(Math.Abs(distance), minDistance))
             {
-                referenceIntersection = SLine[i] as Tekla.Structures.Geometry3d.Point;
-                max = Math.Abs(distance);
+                referenceIntersection = points[i] as Tekla.Structures.Geometry3d.Point;
+                minDistance = Math.Abs(distance);
             }
         }
-        return IsPointOnPositiveSide(fline, referenceIntersection, xMax);
+        return IsPointOnPositiveSide(segment, referenceIntersection, alongY);
     }
 
-    private bool IsPointOnPositiveSide(Tekla.Structures.Geometry3d.LineSegment fline, Tekla.Structures.Geometry3d.Point Line, bool xMax)
+    private bool IsPointOnPositiveSide(Tekla.Structures.Geometry3d.LineSegment segment, Tekla.Structures.Geometry3d.Point point, bool alongY)
     {
         bool result = false;
-        Tekla.Structures.Geometry3d.Vector fLine = new Tekla.Structures.Geometry3d.Vector(fline.Point2 - fline.Point1);
-        double fLineLength = fLine.Normalize();
-        Tekla.Structures.Geometry3d.Vector modP = new Tekla.Structures.Geometry3d.Vector(Line - fline.Point1);
-        double distance = fLine.Dot(modP);
-        fLine.Normalize();
-        modP = new Tekla.Structures.Geometry3d.Vector(new Tekla.Structures.Geometry3d.Point(fline.Point1 + (Tekla.Structures.Geometry3d.Point)(fLine * distance)) - Line);
+        Tekla.Structures.Geometry3d.Vector direction = new Tekla.Structures.Geometry3d.Vector(segment.Point2 - segment.Point1);
+        direction.Normalize();
+        Tekla.Structures.Geometry3d.Vector modP = new Tekla.Structures.Geometry3d.Vector(point - segment.Point1);
+        double distance = direction.Dot(modP);
+        direction.Normalize();
+        modP = new Tekla.Structures.Geometry3d.Vector(new Tekla.Structures.Geometry3d.Point(segment.Point1 + direction * distance) - point);
         modP.Normalize();
-        if (!xMax && Compare.GT(modP.Y, 0))
+        if (!alongY && Compare.GT(modP.Y, 0))
             return true;
-        else if (xMax)
+        else if (alongY)
         {
             if (Compare.GT(modP.X, 0))
                 return true;
@@ -311,37 +310,37 @@ internal partial class BearingBlockDrawer
         return result;
     }
 
-    private bool AllPointsInsideOutline(ArrayList fline)
+    private bool AllPointsInsideOutline(ArrayList points)
     {
         bool result = true;
-        for (int i = 0 ; i < fline.Count ; i++)
+        for (int i = 0 ; i < points.Count ; i++)
         {
-            if (!Geo.IsPointInsidePolygon2D(Outline, fline[i] as Tekla.Structures.Geometry3d.Point, true))
+            if (!Geo.IsPointInsidePolygon2D(Outline, points[i] as Tekla.Structures.Geometry3d.Point, true))
                 return false;
         }
         return result;
     }
 
-    private bool FindPolygonsContainingPoints(ArrayList fline, List<Tekla.Structures.Model.Polygon> boundingPolygons, out List<int> bbIndexes)
+    private bool FindPolygonsContainingPoints(ArrayList points, List<Tekla.Structures.Model.Polygon> boundingPolygons, out List<int> indices)
     {
         bool result = true;
 
-        Tekla.Structures.Model.Polygon fline1 = CreateRoundedPolygon(fline);
+        Tekla.Structures.Model.Polygon outline = CreateRoundedPolygon(points);
 
-        bbIndexes = new List<int>();
+        indices = new List<int>();
 
-        for (int fline2 = 0; fline2 < boundingPolygons.Count; fline2++)
+        for (int index = 0; index < boundingPolygons.Count; index++)
         {
             bool flag = true;
 
-            Tekla.Structures.Model.Polygon slab = boundingPolygons[fline2];
+            Tekla.Structures.Model.Polygon polygon = boundingPolygons[index];
 
-            for (int fline3 = 0; fline3 < fline.Count; fline3++)
+            for (int j = 0; j < points.Count; j++)
             {
-                if (!Geo.IsPointInsidePolygon2D(slab, fline[fline3] as Tekla.Structures.Geometry3d.Point, true))
+                if (!Geo.IsPointInsidePolygon2D(polygon, points[j] as Tekla.Structures.Geometry3d.Point, true))
                 {
                     flag = false;
-                    bbIndexes.Add(fline2);
+                    indices.Add(index);
                     break;
                 }
             }
@@ -352,12 +351,12 @@ internal partial class BearingBlockDrawer
                 continue;
             }
 
-            for (int d = 0; d < slab.Points.Count; d++)
+            for (int d = 0; d < polygon.Points.Count; d++)
             {
-                if (Geo.IsPointInsidePolygon2D(fline1, slab.Points[d] as Tekla.Structures.Geometry3d.Point))
+                if (Geo.IsPointInsidePolygon2D(outline, polygon.Points[d] as Tekla.Structures.Geometry3d.Point))
                 {
                     flag = false;
-                    bbIndexes.Add(fline2);
+                    indices.Add(index);
                     break;
                 }
             }
@@ -371,10 +370,7 @@ internal partial class BearingBlockDrawer
     {
         bool result = false;
 
-        int i = polygons.Count;
-        int z = 0;
-
-        if (i > z)
+        if (polygons.Count > 0)
         {
             int temp = 0;
             for (; (temp < polygons.Count); )
@@ -390,23 +386,21 @@ internal partial class BearingBlockDrawer
         return result;
     }
 
-    private bool FindPointIndex(Tekla.Structures.Geometry3d.Point line, ArrayList outPolygon, out int index)
+    private bool FindPointIndex(Tekla.Structures.Geometry3d.Point point, ArrayList outPolygon, out int index)
     {
-        bool linear = false;
+        bool found = false;
         index = -1;
 
         for (int i = 0; i < outPolygon.Count; i++)
         {
-            bool LineChange = Geo.CompareTwoPoints2D(line, outPolygon[i] as Tekla.Structures.Geometry3d.Point);
-
-            if (LineChange)
+            if (Geo.CompareTwoPoints2D(point, outPolygon[i] as Tekla.Structures.Geometry3d.Point))
             {
-                linear = true;
+                found = true;
                 index = i;
                 break;
             }
         }
-        return linear;
+        return found;
     }
 
     private void RotatePolygonStart(ref Tekla.Structures.Model.Polygon outPolygon, int p)
@@ -426,22 +420,22 @@ internal partial class BearingBlockDrawer
         outPolygon = temp;
     }
 
-    private void SetPolygonZ(ref Tekla.Structures.Model.Polygon thickness, double Z)
+    private void SetPolygonZ(ref Tekla.Structures.Model.Polygon polygon, double Z)
     {
-        for (int i = 0; i < thickness.Points.Count; i++)
+        for (int i = 0; i < polygon.Points.Count; i++)
         {
-            Tekla.Structures.Geometry3d.Point Z2 = thickness.Points[i] as Tekla.Structures.Geometry3d.Point;
-            Z2.Z = Z;
+            Tekla.Structures.Geometry3d.Point point = polygon.Points[i] as Tekla.Structures.Geometry3d.Point;
+            point.Z = Z;
         }
     }
 
-    private Tekla.Structures.Model.Polygon CreateRoundedPolygon(ArrayList ArrayPoints)
+    private Tekla.Structures.Model.Polygon CreateRoundedPolygon(ArrayList points)
     {
         Tekla.Structures.Model.Polygon polygon = new Tekla.Structures.Model.Polygon();
 
-        for (int i = 0; i < ArrayPoints.Count; i++)
+        for (int i = 0; i < points.Count; i++)
         {
-            Tekla.Structures.Geometry3d.Point p = ArrayPoints[i] as Tekla.Structures.Geometry3d.Point;
+            Tekla.Structures.Geometry3d.Point p = points[i] as Tekla.Structures.Geometry3d.Point;
             p.X = Math.Round(p.X, 4);
             p.Y = Math.Round(p.Y, 4);
             p.Z = Math.Round(p.Z, 4);
@@ -451,16 +445,16 @@ internal partial class BearingBlockDrawer
         return polygon;
     }
  
-     #region Functions for Offset (3 Functions)
-    private double FindClosestLineDistance(Tekla.Structures.Geometry3d.Line outerLine, bool isZero,bool isXValue, ref Tekla.Structures.Geometry3d.Line PairedLine)
+     #region Functions for Offset
+    private double FindClosestLineDistance(Tekla.Structures.Geometry3d.Line outerLine, bool alongY,bool positiveSide, ref Tekla.Structures.Geometry3d.Line closestLine)
     {
-        double minimumDistance = 2147483647;
-        double PairedLMinima = 2147483647;
-        double pairedDistance = 2147483647;
-        Tekla.Structures.Geometry3d.Line temp = null;
+        double minimumDistance = int.MaxValue;
+        double otherMinimum = int.MaxValue;
+        double otherDistance = int.MaxValue;
+        Tekla.Structures.Geometry3d.Line otherLine = null;
         Tekla.Structures.Geometry3d.Point outerLinePoint = GetLineMidpoint(outerLine);
         List<Tekla.Structures.Geometry3d.Line> targetLines;
-        if (isZero)
+        if (alongY)
             targetLines = LinesAlongY;
         else
             targetLines = LinesAlongX;
@@ -469,74 +463,74 @@ internal partial class BearingBlockDrawer
         {
             Tekla.Structures.Geometry3d.Line iInnerLine = targetLines[i];
 
-            double tempLinearDistance = 2147483647;
+            double tempLinearDistance = int.MaxValue;
 
             Tekla.Structures.Geometry3d.Point iInnerPoint = GetLineMidpoint(iInnerLine);
-            if (isZero)
+            if (alongY)
             {
-                if ((isXValue && Compare.LT(outerLinePoint.X, iInnerPoint.X)) || (!isXValue && Compare.GT(outerLinePoint.X, iInnerPoint.X)))
+                if ((positiveSide && Compare.LT(outerLinePoint.X, iInnerPoint.X)) || (!positiveSide && Compare.GT(outerLinePoint.X, iInnerPoint.X)))
                     tempLinearDistance = Math.Abs(outerLinePoint.X - iInnerPoint.X);
                 else
-                    pairedDistance = Math.Abs(outerLinePoint.X - iInnerPoint.X);
+                    otherDistance = Math.Abs(outerLinePoint.X - iInnerPoint.X);
             }
             else
             {
-                if ((isXValue && Compare.LT(outerLinePoint.Y, iInnerPoint.Y)) || (!isXValue && Compare.GT(outerLinePoint.Y, iInnerPoint.Y)))
+                if ((positiveSide && Compare.LT(outerLinePoint.Y, iInnerPoint.Y)) || (!positiveSide && Compare.GT(outerLinePoint.Y, iInnerPoint.Y)))
                     tempLinearDistance = Math.Abs(outerLinePoint.Y - iInnerPoint.Y);
                 else
-                    pairedDistance = Math.Abs(outerLinePoint.Y - iInnerPoint.Y);
+                    otherDistance = Math.Abs(outerLinePoint.Y - iInnerPoint.Y);
             }
 
             if (Compare.LT(tempLinearDistance, minimumDistance))
             {
                 minimumDistance = tempLinearDistance;
-                PairedLine = iInnerLine;
+                closestLine = iInnerLine;
             }
-            if (Compare.LT(pairedDistance, PairedLMinima))
+            if (Compare.LT(otherDistance, otherMinimum))
             {
-                PairedLMinima = pairedDistance;
-                temp = iInnerLine;
+                otherMinimum = otherDistance;
+                otherLine = iInnerLine;
             }
         }
-        if (PairedLine == null)
+        if (closestLine == null)
         {
-            PairedLine = temp;
-            minimumDistance = PairedLMinima;
+            closestLine = otherLine;
+            minimumDistance = otherMinimum;
         }
 
         return minimumDistance;
     }
 
-    private int FindClosestLineIndex(List<Tekla.Structures.Geometry3d.Line> innerLines, bool isZero, int excludeIndex, Tekla.Structures.Geometry3d.Line outerLine)
+    private int FindClosestLineIndex(List<Tekla.Structures.Geometry3d.Line> innerLines, bool alongY, int oppositeIndex, Tekla.Structures.Geometry3d.Line outerLine)
     {
-        double minimumDistance = 2147483647;
-        double PairedLMinima = 2147483647;
-        double pairedDistance = 2147483647;
+        double minimumDistance = int.MaxValue;
+        double otherMinimum = int.MaxValue;
+        double otherDistance = int.MaxValue;
         int index = -1;
-        int temp = -1;
+        int otherIndex = -1;
         Tekla.Structures.Geometry3d.Point outerLinePoint = GetLineMidpoint(outerLine);
         for (int i = 0; i < innerLines.Count; i++)
         {
             Tekla.Structures.Geometry3d.Line ilineSegment = innerLines[i];
 
-            double lineSegmentDistance = 2147483647;
+            double lineSegmentDistance = int.MaxValue;
 
             Tekla.Structures.Geometry3d.Point iPoints = GetLineMidpoint(ilineSegment);
-            if (isZero)
+            if (alongY)
             {
-                if ((excludeIndex == i && Compare.LT(outerLinePoint.X, iPoints.X))
-                    || (excludeIndex != i && Compare.GT(outerLinePoint.X, iPoints.X)))
+                if ((oppositeIndex == i && Compare.LT(outerLinePoint.X, iPoints.X))
+                    || (oppositeIndex != i && Compare.GT(outerLinePoint.X, iPoints.X)))
                     lineSegmentDistance = Math.Abs(outerLinePoint.X - iPoints.X);
                 else
-                    pairedDistance = Math.Abs(outerLinePoint.X - iPoints.X);
+                    otherDistance = Math.Abs(outerLinePoint.X - iPoints.X);
             }
             else
             {
-                if ((excludeIndex == i && Compare.LT(outerLinePoint.Y, iPoints.Y))
-                    || (excludeIndex != i && Compare.GT(outerLinePoint.Y, iPoints.Y)))
+                if ((oppositeIndex == i && Compare.LT(outerLinePoint.Y, iPoints.Y))
+                    || (oppositeIndex != i && Compare.GT(outerLinePoint.Y, iPoints.Y)))
                     lineSegmentDistance = Math.Abs(outerLinePoint.Y - iPoints.Y);
                 else
-                    pairedDistance = Math.Abs(outerLinePoint.Y - iPoints.Y);
+                    otherDistance = Math.Abs(outerLinePoint.Y - iPoints.Y);
             }
 
             if (Compare.LT(lineSegmentDistance, minimumDistance))
@@ -544,31 +538,31 @@ internal partial class BearingBlockDrawer
                 minimumDistance = lineSegmentDistance;
                 index = i;
             }
-            if (Compare.LT(pairedDistance, PairedLMinima))
+            if (Compare.LT(otherDistance, otherMinimum))
             {
-                PairedLMinima = pairedDistance;
-                temp = i;
+                otherMinimum = otherDistance;
+                otherIndex = i;
             }
         }
         if (index == -1)
-            index = temp;
+            index = otherIndex;
         return index;
     }
 
-    private Tekla.Structures.Geometry3d.Vector FindNearestEdgeDirection(Tekla.Structures.Geometry3d.LineSegment lineSegment, bool GreaterX)
+    private Tekla.Structures.Geometry3d.Vector FindNearestEdgeDirection(Tekla.Structures.Geometry3d.LineSegment lineSegment, bool alongY)
     {
-        double maxDistance = 2147483647;
+        double minDistance = int.MaxValue;
         Tekla.Structures.Geometry3d.Vector vector = null;
         Tekla.Structures.Geometry3d.Point s = GetLineMidpoint(new Tekla.Structures.Geometry3d.Line(lineSegment.Point1, lineSegment.Point2));
         for (int i = 0; i < Outline.Points.Count; i++)
         {
             Tekla.Structures.Geometry3d.Point sp;
-            int heySoHi = 0;
+            int next = 0;
             if (i == Outline.Points.Count - 1)
-                heySoHi = 0;
+                next = 0;
             else
-                heySoHi = i + 1;
-            Tekla.Structures.Geometry3d.Point e = Outline.Points[heySoHi] as Tekla.Structures.Geometry3d.Point;
+                next = i + 1;
+            Tekla.Structures.Geometry3d.Point e = Outline.Points[next] as Tekla.Structures.Geometry3d.Point;
             sp = Outline.Points[i] as Tekla.Structures.Geometry3d.Point;
             Tekla.Structures.Geometry3d.Line sLine = new Tekla.Structures.Geometry3d.Line(e, sp);
             Tekla.Structures.Geometry3d.Point iPoints = GetLineMidpoint(sLine);
@@ -576,21 +570,21 @@ internal partial class BearingBlockDrawer
             if (Compare.EQ(Math.Abs(sLine.Direction.Y), Math.Abs(sLine.Direction.X)))
                 isLine = true;
             else if (Compare.GT(Math.Abs(sLine.Direction.Y), Math.Abs(sLine.Direction.X)))
-                isLine = GreaterX;
+                isLine = alongY;
             else
-                isLine = !GreaterX;
+                isLine = !alongY;
 
             if (isLine)
             {
                 double temp;
-                if (GreaterX)
+                if (alongY)
                     temp = Math.Abs(s.X - iPoints.X);
                 else
                     temp = Math.Abs(s.Y - iPoints.Y);
 
-                if (Compare.LT(temp, maxDistance))
+                if (Compare.LT(temp, minDistance))
                 {
-                    maxDistance = temp;
+                    minDistance = temp;
                     vector = new Tekla.Structures.Geometry3d.Vector(sp - e);
                     vector.Normalize();
                 }
