@@ -7,8 +7,6 @@ using Tekla.Structures.Geometry3d;
 using Tekla.Structures.Model;
 using TSM = Tekla.Structures.Model;
 using TSG = Tekla.Structures.Geometry3d;
-using TSD = Tekla.Structures.Dialog;
-using TSMUI = Tekla.Structures.Model.UI;
 using TSS = Tekla.Structures.Solid;
 using Tekla.Structures.Model.UI;
 
@@ -17,17 +15,17 @@ using cs_net_lib.Intersect;
 
 partial class BearingBlockDrawer
 {
-    //构造有孔洞面
-    public Polygon GetSectionPolygon(TSM.Part tslab, int level, bool selected)
+    // Builds the section face with its holes
+    public Polygon GetSectionPolygon(TSM.Part part, int level, bool selected)
     {
         Polygon tsmpolygon = null;
 
-        tslab.Select();
+        part.Select();
 
         Point p1 = new Point(1000, 0, 0);
         Point p2 = new Point(0, 1000, 0);
 
-        TSM.Solid solid = tslab.GetSolid();
+        TSM.Solid solid = part.GetSolid();
 
         ArrayList groups = new ArrayList();
 
@@ -53,7 +51,7 @@ partial class BearingBlockDrawer
         p2.Z = ptemp.Z;
 
         PlaneSolidIntersect obj = new PlaneSolidIntersect(CurrentModel);
-        groups = obj.PlaneIntersectPolygonsWithHoles(tslab, ptemp, p1, p2, TSM.Solid.SolidCreationTypeEnum.FITTED);
+        groups = obj.PlaneIntersectPolygonsWithHoles(part, ptemp, p1, p2, TSM.Solid.SolidCreationTypeEnum.FITTED);
 
         if (groups.Count > 0)
         {
@@ -71,7 +69,7 @@ partial class BearingBlockDrawer
                     Polygons.Add(polyTmp);
                 }
 
-                SecondaryOutline = FindPolygonAtHeight(tslab, p1, p2, level, (tsmpolygon.Points[0] as TSG.Point).Z);
+                SecondaryOutline = FindPolygonAtHeight(part, p1, p2, level, (tsmpolygon.Points[0] as TSG.Point).Z);
 
                 if (SecondaryOutline == null || SecondaryOutline.Points.Count < 3)
                     SecondaryOutline = tsmpolygon;
@@ -94,7 +92,7 @@ partial class BearingBlockDrawer
                 p2.Z = ptemp.Z;
 
                 PlaneSolidIntersect obj1 = new PlaneSolidIntersect(CurrentModel);
-                groups = obj1.PlaneIntersectPolygonsWithHoles(tslab, ptemp, p1, p2, TSM.Solid.SolidCreationTypeEnum.FITTED);
+                groups = obj1.PlaneIntersectPolygonsWithHoles(part, ptemp, p1, p2, TSM.Solid.SolidCreationTypeEnum.FITTED);
                 if (groups.Count > 0)
                 {
                     Polygon polygon = CreateRoundedPolygon((groups[0] as ArrayList)[0] as ArrayList);
@@ -121,7 +119,6 @@ partial class BearingBlockDrawer
 
                     if (polyIntersects.Count > 0)
                     {
-                        tsmpolygon = new Polygon();
                         tsmpolygon = polyIntersects[0].contourPolygon;
                         RemoveCollinearPoints(ref tsmpolygon);
                     }
@@ -134,18 +131,16 @@ partial class BearingBlockDrawer
         return tsmpolygon;
     }
 
-    public Polygon FindPolygonAtHeight(TSM.Part tslab, Point p1, Point p2, int level, double zz)
+    public Polygon FindPolygonAtHeight(TSM.Part part, Point p1, Point p2, int level, double zz)
     {
         Polygon poly = null;
 
         while (true)
         {
-            ClipSolid = tslab.GetSolid(TSM.Solid.SolidCreationTypeEnum.NORMAL);
+            ClipSolid = part.GetSolid(TSM.Solid.SolidCreationTypeEnum.NORMAL);
 
             Point ptemp = new Point(ClipSolid.MinimumPoint);
-            int aa = level;
-
-            if (aa > 0)
+            if (level > 0)
             {
                 ptemp.Z = ClipSolid.MaximumPoint.Z;
             }
@@ -153,7 +148,7 @@ partial class BearingBlockDrawer
             p1.Z = ptemp.Z;
             p2.Z = ptemp.Z;
 
-            List<List<Point>> polyPs = GetFaceLoops(tslab);
+            List<List<Point>> polyPs = GetFaceLoops(part);
 
             if (polyPs.Count > 0)
             {
@@ -185,7 +180,7 @@ partial class BearingBlockDrawer
 
                     if (flag)
                     {
-                        if (Compare.NE(zz, (poly.Points[0] as TSG.Point).Z))//层不相同，重新赋值
+                        if (Compare.NE(zz, (poly.Points[0] as TSG.Point).Z))// another level: set anew
                         {
                             SetPolygonZ(ref poly, zz);
                         }
@@ -201,11 +196,9 @@ partial class BearingBlockDrawer
 
     private List<List<Point>> GetFaceLoops(TSM.Part p)
     {
-        List<List<Point>> pl = new List<List<Point>>();
+        List<List<Point>> loops = new List<List<Point>>();
 
-        TSM.Part obj = p;
-
-        if (obj != null)
+        if (p != null)
         {
             TSM.Solid solid = p.GetSolid(TSM.Solid.SolidCreationTypeEnum.NORMAL);
             List<Point> list = new List<Point>();
@@ -230,7 +223,7 @@ partial class BearingBlockDrawer
                                     list.Add(point);
                             }
 
-                            pl.Add(new List<Point>(list));
+                            loops.Add(new List<Point>(list));
 
                             list.Clear();
                         }
@@ -239,10 +232,10 @@ partial class BearingBlockDrawer
             }
         }
 
-        return pl;
+        return loops;
     }
 
-    //重新生成多边形，去掉同一条边上多余的点
+    // Builds the polygon anew without the extra points along one edge
     private void RemoveCollinearPoints(ref Polygon p)
     {
         Polygon ppolygon = new Polygon();
@@ -253,15 +246,13 @@ partial class BearingBlockDrawer
         {
             ArrayList pointslist = p.Points;
 
-            int numIndex = 0;
-
             Point pt = RoundPoint(p.Points[0] as Point);
-            pointslist[numIndex] = pt;
+            pointslist[0] = pt;
 
             for (int i = 0; i < p.Points.Count; i++)
             {
                 TSG.Vector vct0 = new TSG.Vector((p.Points[0] as Point) - (p.Points[p.Points.Count - 1] as Point));
-                double mar = vct0.Normalize();
+                vct0.Normalize();
 
                 p.Points[1] = (RoundPoint(p.Points[1] as Point));
                 TSG.Vector vct = new TSG.Vector((p.Points[1] as Point) - (p.Points[0] as Point));
@@ -301,7 +292,7 @@ partial class BearingBlockDrawer
         }
     }
 
-    private bool ClipToBoundary(ref Polygon pTmp, ref List<Polygon> hole)
+    private bool ClipToBoundary(ref Polygon polygon, ref List<Polygon> holes)
     {
         bool ok = false;
 
@@ -311,15 +302,15 @@ partial class BearingBlockDrawer
             while (true)
             {
                 level = (Outline.Points[0] as Point).Z;
-                SetPolygonZ(ref pTmp, level);
+                SetPolygonZ(ref polygon, level);
                 break;
             }
 
-            bool bb = false;
+            bool crosses = false;
 
-            for (int i = 1; i < pTmp.Points.Count; i++)
+            for (int i = 1; i < polygon.Points.Count; i++)
             {
-                LineSegment lg1 = new LineSegment(pTmp.Points[i - 1] as Point, pTmp.Points[i] as Point);
+                LineSegment lg1 = new LineSegment(polygon.Points[i - 1] as Point, polygon.Points[i] as Point);
 
                 int nb1 = Geo.CutLineByPolygon2D(lg1, Outline, true, false).Count;
 
@@ -327,17 +318,17 @@ partial class BearingBlockDrawer
                 {
                     if (nb1 > 0)
                     {
-                        bb = true;
+                        crosses = true;
                         break;
                     }
                 }
-                if (bb)
+                if (crosses)
                     break;
             }
 
-            if (!bb)
+            if (!crosses)
             {
-                LineSegment lg1 = new LineSegment(pTmp.Points[0] as Point, pTmp.Points[pTmp.Points.Count - 1] as Point);
+                LineSegment lg1 = new LineSegment(polygon.Points[0] as Point, polygon.Points[polygon.Points.Count - 1] as Point);
 
                 int nb1 = Geo.CutLineByPolygon2D(lg1, Outline, true, false).Count;
 
@@ -345,19 +336,19 @@ partial class BearingBlockDrawer
                 {
                     if (nb1 > 0)
                     {
-                        bb = true;
+                        crosses = true;
                         break;
                     }
                 }
             }
 
-            ok = bb;
+            ok = crosses;
 
             break;
 
         }
 
-        hole = IntersectPolygons(Outline, pTmp, true);
+        holes = IntersectPolygons(Outline, polygon, true);
 
         return ok;
     }
@@ -368,35 +359,33 @@ partial class BearingBlockDrawer
 
         while (true)
         {
-            bool flag = Compare.NE(pLast.Points.Count, pNew.Points.Count);
-
-            if (flag)
+            if (Compare.NE(pLast.Points.Count, pNew.Points.Count))
                 return false;
             else
             {
-                bool fg = true;
+                bool same = true;
                 int i = 0;
 
                 for (; i < pLast.Points.Count; i++)
                 {
                     if (!Geo.CompareTwoPoints3D(pLast.Points[i] as Point, pNew.Points[i] as Point))
                     {
-                        fg = false;
+                        same = false;
                         break;
                     }
                 }
 
-                if (!fg)
+                if (!same)
                 {
                     int ii = pNew.Points.Count - 1;
 
-                    fg = true;
+                    same = true;
 
                     for (int j = 0; j < pLast.Points.Count; j++)
                     {
                         if (!Geo.CompareTwoPoints3D(pLast.Points[j] as Point, pNew.Points[ii] as Point))
                         {
-                            fg = false;
+                            same = false;
                             break;
                         }
 
@@ -404,7 +393,7 @@ partial class BearingBlockDrawer
                     }
                 }
 
-                ok = fg;
+                ok = same;
             }
 
             break;
@@ -419,13 +408,11 @@ partial class BearingBlockDrawer
 
         while (true)
         {
-            bool flag = Compare.NE(pLast.Points.Count, pNew.Points.Count);
-
-            if (flag)
+            if (Compare.NE(pLast.Points.Count, pNew.Points.Count))
                 return false;
             else
             {
-                bool fg = true;
+                bool same = true;
                 int i;
 
                 if (FindPointIndex(pLast.Points[0] as Point, pNew.Points, out i))
@@ -436,7 +423,7 @@ partial class BearingBlockDrawer
                     {
                         if (!Geo.CompareTwoPoints3D(pLast.Points[j] as Point, pNew.Points[ib] as Point))
                         {
-                            fg = false;
+                            same = false;
                             break;
                         }
 
@@ -448,17 +435,17 @@ partial class BearingBlockDrawer
                         }
                     }
 
-                    if (!fg)
+                    if (!same)
                     {
                         ib = i;
 
-                        fg = true;
+                        same = true;
 
                         for (int j = 0; j < pLast.Points.Count; j++)
                         {
                             if (!Geo.CompareTwoPoints3D(pLast.Points[j] as Point, pNew.Points[ib] as Point))
                             {
-                                fg = false;
+                                same = false;
                                 break;
                             }
 
@@ -472,9 +459,9 @@ partial class BearingBlockDrawer
                     }
                 }
                 else
-                    fg = false;
+                    same = false;
 
-                ok = fg;
+                ok = same;
             }
 
             break;
@@ -504,21 +491,19 @@ partial class BearingBlockDrawer
 
     }
 
-    private List<Polygon> IntersectPolygons(Polygon polyB, Polygon polyA, bool flagHole)
+    private List<Polygon> IntersectPolygons(Polygon polyB, Polygon polyA, bool cutOpenings)
     {
-        List<Polygon> thisPolygon = new List<Polygon>();
+        List<Polygon> result = new List<Polygon>();
 
         PolygonOperation polyOp = new PolygonOperation();
         List<PolygonOperation.PolygonWithHoles> polyIntersects = polyOp.PolygonOperations(polyB, polyA, PolygonOperation.PolygonOperationsEnum.INTERSECT);
 
         for (int i = 0; i < polyIntersects.Count; i++)
         {
-            Polygon polygonTmp = new Polygon();
-            Polygon obj = polyIntersects[i].contourPolygon;
-            polygonTmp = obj;
+            Polygon polygonTmp = polyIntersects[i].contourPolygon;
             RemoveCollinearPoints(ref polygonTmp);
 
-            if (flagHole)
+            if (cutOpenings)
             {
                 if (Polygons.Count > 0)
                 {
@@ -537,9 +522,8 @@ partial class BearingBlockDrawer
                                 RemoveCollinearPoints(ref polygonTmp);
                                 pieces.Add(polygonTmp);
 
-                                bool bbb = OverlapsAnyPolygon(thisPolygon, polygonTmp);
-                                if (!bbb && ih == Polygons.Count - 1)
-                                    thisPolygon.Add(polygonTmp);
+                                if (!OverlapsAnyPolygon(result, polygonTmp) && ih == Polygons.Count - 1)
+                                    result.Add(polygonTmp);
                             }
                         }
                     }
@@ -547,9 +531,8 @@ partial class BearingBlockDrawer
                 }
                 else
                 {
-                    bool bbb = OverlapsAnyPolygon(thisPolygon, polygonTmp);
-                    if (!bbb)
-                        thisPolygon.Add(polygonTmp);
+                    if (!OverlapsAnyPolygon(result, polygonTmp))
+                        result.Add(polygonTmp);
                 }
 
                 List<PolygonOperation.PolygonWithHoles> polygonDif1 = polyOp.PolygonOperations(polyA, polygonTmp, PolygonOperation.PolygonOperationsEnum.DIFFERENCE);
@@ -560,16 +543,15 @@ partial class BearingBlockDrawer
                         Polygon polygon = polygonDif1[id].contourPolygon;
                         RemoveCollinearPoints(ref polyA);
 
-                        List<PolygonOperation.PolygonWithHoles> polygonDif2 = polyOp.PolygonOperations(polyB, polygon, PolygonOperation.PolygonOperationsEnum.INTERSECT);
+                        List<PolygonOperation.PolygonWithHoles> intersects = polyOp.PolygonOperations(polyB, polygon, PolygonOperation.PolygonOperationsEnum.INTERSECT);
 
-                        if (polygonDif2.Count > 0)
+                        if (intersects.Count > 0)
                         {
-                            polygonTmp = polygonDif2[0].contourPolygon;
+                            polygonTmp = intersects[0].contourPolygon;
                             RemoveCollinearPoints(ref polygonTmp);
 
-                            bool bbb = OverlapsAnyPolygon(thisPolygon, polygonTmp);
-                            if (!bbb)
-                                thisPolygon.Add(polygonTmp);
+                            if (!OverlapsAnyPolygon(result, polygonTmp))
+                                result.Add(polygonTmp);
                         }
                     }
                 }
@@ -577,16 +559,15 @@ partial class BearingBlockDrawer
             }
             else
             {
-                bool bbb = OverlapsAnyPolygon(thisPolygon, polygonTmp);
-                if (!bbb)
-                    thisPolygon.Add(polygonTmp);
+                if (!OverlapsAnyPolygon(result, polygonTmp))
+                    result.Add(polygonTmp);
             }
         }
 
-        return thisPolygon;
+        return result;
     }
 
-    List<LineSegment> GetEdgeSegments(Polygon p, bool xhs)
+    List<LineSegment> GetEdgeSegments(Polygon p, bool alongY)
     {
         List<LineSegment> hlist = new List<LineSegment>();
 
@@ -607,17 +588,17 @@ partial class BearingBlockDrawer
 
                 bool flagIfY = false;
 
-                if (Compare.EQ(Math.Abs(((Point)dv).Y), Math.Abs(((Point)dv).X)))
+                if (Compare.EQ(Math.Abs(dv.Y), Math.Abs(dv.X)))
                 {
                     flagIfY = true;
                 }
-                else if (Compare.GT(Math.Abs(((Point)dv).Y), Math.Abs(((Point)dv).X)))
+                else if (Compare.GT(Math.Abs(dv.Y), Math.Abs(dv.X)))
                 {
-                    flagIfY = xhs;
+                    flagIfY = alongY;
                 }
                 else
                 {
-                    flagIfY = !xhs;
+                    flagIfY = !alongY;
                 }
 
                 LineSegment temp;
@@ -626,7 +607,7 @@ partial class BearingBlockDrawer
                 {
                     Vector v1 = lg1.GetDirectionVector();
 
-                    if (Compare.LT(((Point)v1).Y, 0) || (Compare.ZR(((Point)v1).Y) && Compare.LT(((Point)v1).X, 0)))
+                    if (Compare.LT(v1.Y, 0) || (Compare.ZR(v1.Y) && Compare.LT(v1.X, 0)))
                     {
                         hlist.Add(new LineSegment(lg1.Point2, lg1.Point1));
                     }
@@ -644,13 +625,13 @@ partial class BearingBlockDrawer
 
             bool flagIfY1 = false;
 
-            if (Compare.GE(Math.Abs(((Point)dv1).Y), Math.Abs(((Point)dv1).X)))
+            if (Compare.GE(Math.Abs(dv1.Y), Math.Abs(dv1.X)))
             {
-                flagIfY1 = xhs;
+                flagIfY1 = alongY;
             }
             else
             {
-                flagIfY1 = !xhs;
+                flagIfY1 = !alongY;
             }
 
             LineSegment temp1;
@@ -659,7 +640,7 @@ partial class BearingBlockDrawer
             {
                 Vector v1 = lg.GetDirectionVector();
 
-                if ((Compare.LT(((Point)v1).Y, 0)) || (Compare.ZR(((Point)v1).Y) && Compare.LT(((Point)v1).X, 0)))
+                if ((Compare.LT(v1.Y, 0)) || (Compare.ZR(v1.Y) && Compare.LT(v1.X, 0)))
                 {
                     hlist.Add(new LineSegment(lg.Point2, lg.Point1));
                 }
