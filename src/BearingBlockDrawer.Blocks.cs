@@ -7,26 +7,19 @@ using Tekla.Structures;
 using Tekla.Structures.Plugins;
 using Tekla.Structures.Dialog.UIControls;
 using Tekla.Structures.Dialog;
-using TS = Tekla.Structures;
-using _ts = Tekla.Structures;
-
-using _plug_ = Tekla.Structures.Plugins;
-using Tek = Tekla.Structures.Model;
-using ts = Tekla.Structures;
-using tsg = Tekla.Structures.Geometry3d;
 using System.Linq;
 using cs_net_lib;
 
 
 internal partial class BearingBlockDrawer {
-	private void BuildContourPlates(SectionEntry first, SectionEntry second, int zSign) {
-		List<double> firstValues = first.GetValues();
-		List<double> firstCounts = first.GetCounts();
-		List<double> secondValues = second.GetValues();
-		List<double> secondCounts = second.GetCounts();
+	private void BuildContourPlates(SectionEntry tableEntry, SectionEntry offsetsEntry, int zSign) {
+		List<double> tableSpacings = tableEntry.GetSpacings();
+		List<double> tableWidths = tableEntry.GetWidths();
+		List<double> offsetsSpacings = offsetsEntry.GetSpacings();
+		List<double> offsetsWidths = offsetsEntry.GetWidths();
 		List<double> spacings, widths;
-		bool useSecond;
-		bool firstUnnamed = first.GetName() == string.Empty;
+		bool useOffsets;
+		bool tableUnnamed = tableEntry.GetName() == string.Empty;
 		for (int i = 0; i < Markings.Count; i++) {
 			DrawnSegment marking = Markings[i];
 			LineSegment segment = marking.Segment;
@@ -73,7 +66,7 @@ internal partial class BearingBlockDrawer {
 				crossDirection = new Vector(0d, sign, 0d);
 				stepDirection = new Vector(segmentDirection.X, 0d, 0d);
 				stepDirection.Normalize();
-				useSecond = true;
+				useOffsets = true;
 			} else {
 
 				if(context.IsEnd) {
@@ -96,15 +89,15 @@ internal partial class BearingBlockDrawer {
 				}
 
 				stepDirection.Normalize();
-				useSecond = firstUnnamed;
+				useOffsets = tableUnnamed;
 			}
 
-			if(useSecond) {
-				spacings = secondValues;
-				widths = secondCounts;
+			if(useOffsets) {
+				spacings = offsetsSpacings;
+				widths = offsetsWidths;
 			} else {
-				spacings = firstValues;
-				widths = firstCounts;
+				spacings = tableSpacings;
+				widths = tableWidths;
 			}
 
 			LineSegment extended = new LineSegment(segment.Point1, segment.Point2);
@@ -177,8 +170,8 @@ internal partial class BearingBlockDrawer {
 			firstStep = true;
 			endPoint = null;
 
-			while(Compare.LT(position, segmentLength) && (useSecond || index < widths.Count)) {
-				if(useSecond && index != 0) {
+			while(Compare.LT(position, segmentLength) && (useOffsets || index < widths.Count)) {
+				if(useOffsets && index != 0) {
 					position += spacings[1];
 					spacing = spacings[1];
 				} else {
@@ -186,11 +179,11 @@ internal partial class BearingBlockDrawer {
 					spacing = spacings[index];
 				}
 
-				if((Compare.LE(position + Settings.MinNotchWidth + spacings[spacings.Count - 1], segmentLength) && useSecond) ||
-				(!useSecond &&
+				if((Compare.LE(position + Settings.MinNotchWidth + spacings[spacings.Count - 1], segmentLength) && useOffsets) ||
+				(!useOffsets &&
 				Compare.LE(position + Settings.MinNotchWidth, segmentLength))) {
 
-					if(useSecond) {
+					if(useOffsets) {
 						position += widths[0];
 						width = widths[0];
 					} else {
@@ -270,7 +263,7 @@ internal partial class BearingBlockDrawer {
 							cutPlane.Plane.AxisX = new Vector(cutPoint - cutPlane.Plane.Origin) * -1 * cutSign;
 							cutPlane.Insert();
 
-							if(useSecond && Compare.GT(position + spacings[spacings.Count - 1], segmentLength)) {
+							if(useOffsets && Compare.GT(position + spacings[spacings.Count - 1], segmentLength)) {
 								cutPlane.Plane.Origin = endPoint;
 								cutPoint = new Point(new Point(cutPlane.Plane.Origin) + new Vector(0d, 0d, -100 * zSign));
 								LineSegment backLine = new LineSegment(endPoint, new Point(endPoint - direction * 100d));

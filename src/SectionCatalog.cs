@@ -20,17 +20,17 @@ internal class SectionCatalog
     public SectionEntry FindEntry(string name, double size)
     {
         SectionEntry result = null;
-        double num = double.MaxValue;
+        double bestDifference = double.MaxValue;
         for (int i = 0; i < entries.Count; i++)
         {
-            if (!(entries[i].GetName() != name) && cs_net_lib.Compare.GE(entries[i].GetSize(), size))
+            if (entries[i].GetName() == name && cs_net_lib.Compare.GE(entries[i].GetSize(), size))
             {
-                double num2 = entries[i].GetSize() - size;
-                if (cs_net_lib.Compare.LT(num2, num))
+                double difference = entries[i].GetSize() - size;
+                if (cs_net_lib.Compare.LT(difference, bestDifference))
                 {
                     result = entries[i];
-                    num = num2;
-                    if (cs_net_lib.Compare.ZR(num))
+                    bestDifference = difference;
+                    if (cs_net_lib.Compare.ZR(bestDifference))
                     {
                         break;
                     }

@@ -8,26 +8,26 @@ internal class SectionEntry
 
 	private List<double> values;
 
-	private List<double> counts;
+	private List<double> widths;
 
 	public SectionEntry(string name, string size)
 	{
 		this.name = name.ToUpper();
 		this.size = ParseDouble(size);
 		values = new List<double>();
-		counts = new List<double>();
+		widths = new List<double>();
 	}
 
-	public SectionEntry(double size, double value1, double value2, double value3, double count)
+	public SectionEntry(double size, double startOffset, double insideOffset, double endOffset, double notchWidth)
 	{
 		name = "";
 		this.size = size;
 		values = new List<double>();
-		counts = new List<double>();
-		values.Add(value1);
-		values.Add(value2);
-		values.Add(value3);
-		counts.Add(count);
+		widths = new List<double>();
+		values.Add(startOffset);
+		values.Add(insideOffset);
+		values.Add(endOffset);
+		widths.Add(notchWidth);
 	}
 
 	public string GetName()
@@ -40,49 +40,49 @@ internal class SectionEntry
 		return size;
 	}
 
-	public List<double> GetValues()
+	public List<double> GetSpacings()
 	{
 		return values;
 	}
 
-	public List<double> GetCounts()
+	public List<double> GetWidths()
 	{
-		return counts;
+		return widths;
 	}
 
     public void ParseValues(string[] fields, int startIndex)
     {
         int last = fields.Length - 1;
-        double num = 0.0;
+        double carried = 0.0;
         if (last < startIndex)
         {
             return;
         }
         for (int j = startIndex; j < fields.Length; j++)
         {
-            double num2 = ParseDouble(fields[j]) + num;
+            double spacing = ParseDouble(fields[j]) + carried;
             j++;
             if (j <= last)
             {
-                double num4 = ParseDouble(fields[j]);
-                if (num4 > 0.0)
+                double width = ParseDouble(fields[j]);
+                if (width > 0.0)
                 {
-                    values.Add(num2);
-                    counts.Add(num4);
-                    num = 0.0;
+                    values.Add(spacing);
+                    widths.Add(width);
+                    carried = 0.0;
                 }
                 else
                 {
-                    num = num2;
+                    carried = spacing;
                 }
             }
             else
             {
-                values.Add(num2);
-                num = 0.0;
+                values.Add(spacing);
+                carried = 0.0;
             }
         }
-        if (values.Count == counts.Count && values.Count > 0)
+        if (values.Count == widths.Count && values.Count > 0)
         {
             values.Add(values[0]);
         }

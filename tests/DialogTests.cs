@@ -184,7 +184,7 @@ public class DialogTests : IDisposable
         Assert.Equal(new[] { "Spacing", "Notch width" }, new[] { grid.Columns[22].HeaderText, grid.Columns[23].HeaderText });
         Assert.Equal(new[] { "HC200 1200 100 150 120", "HC265 2400 50 100 70", "HC400 1200 " + string.Join(" ", Enumerable.Repeat("10 20", 10)), "HC500 600 70" },
             File.ReadAllLines(saved));
-        Assert.Equal(new double[] { 70 }, new SectionCatalog(saved).FindEntry("HC500", 600).GetValues());
+        Assert.Equal(new double[] { 70 }, new SectionCatalog(saved).FindEntry("HC500", 600).GetSpacings());
     }
 
     [Fact]

@@ -15,8 +15,8 @@ public class SectionTableTests
 
         Assert.True(catalog.IsLoaded());
         Assert.Equal(1200, entry.GetSize());
-        Assert.Equal(new double[] { 100, 400, 120 }, entry.GetValues());
-        Assert.Equal(new double[] { 150, 150 }, entry.GetCounts());
+        Assert.Equal(new double[] { 100, 400, 120 }, entry.GetSpacings());
+        Assert.Equal(new double[] { 150, 150 }, entry.GetWidths());
         Assert.Equal(1200, catalog.FindEntry("HC200", 1200).GetSize());
         Assert.Equal(2400, catalog.FindEntry("HC200", 1201).GetSize());
         Assert.Equal(1200, catalog.FindEntry("HC200", 500).GetSize());
@@ -41,9 +41,9 @@ public class SectionTableTests
 
         SectionEntry entry = catalog.FindEntry("HC200", 1200);
         Assert.Equal(new[] { "hc200 1200 100 150 400  120", "HC265 2400 50 100 60 80" }, File.ReadAllLines(path));
-        Assert.Equal(new double[] { 100, 520 }, entry.GetValues());
-        Assert.Equal(new double[] { 150 }, entry.GetCounts());
-        Assert.Equal(new double[] { 50, 60, 50 }, catalog.FindEntry("HC265", 2400).GetValues());
-        Assert.Equal(new double[] { 100, 80 }, catalog.FindEntry("HC265", 2400).GetCounts());
+        Assert.Equal(new double[] { 100, 520 }, entry.GetSpacings());
+        Assert.Equal(new double[] { 150 }, entry.GetWidths());
+        Assert.Equal(new double[] { 50, 60, 50 }, catalog.FindEntry("HC265", 2400).GetSpacings());
+        Assert.Equal(new double[] { 100, 80 }, catalog.FindEntry("HC265", 2400).GetWidths());
     }
 }
