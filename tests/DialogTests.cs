@@ -176,7 +176,7 @@ public class DialogTests : IDisposable
         grid.CurrentCell = grid[5, 0];
         Call("remove_column_button", null, EventArgs.Empty);
         string saved = Path.Combine(model, "saved.dat");
-        Call("load_to_external", saved);
+        Call("save_to_external", saved);
 
         Assert.True(readOnly);
         Assert.False(grid[2, 0].ReadOnly);

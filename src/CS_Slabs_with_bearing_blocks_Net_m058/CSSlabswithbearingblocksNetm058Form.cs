@@ -296,8 +296,7 @@ namespace CS_Slabs_with_bearing_blocks_Net_m058
 
         private void load_file_from_attributes()
         {
-            string stored = read_file_name();
-            string path = stored;
+            string path = read_file_name();
             TextBox_x_1.Text = path;
 
             if (path != "")
@@ -399,19 +398,19 @@ namespace CS_Slabs_with_bearing_blocks_Net_m058
             file = load_file;
 
             int columnCount;
-            List<string[]> Temp_vys = DataFileIO.ReadRows(load_file, out columnCount);
+            List<string[]> rows = DataFileIO.ReadRows(load_file, out columnCount);
             dataGridView1.Rows.Clear();
 
             while (dataGridView1.Columns.Count < columnCount)
                 add_column();
 
-            foreach (string[] i in Temp_vys) dataGridView1.Rows.Add(i);
+            foreach (string[] row in rows) dataGridView1.Rows.Add(row);
             setEnableOrDisable(false);
 
-            if (Temp_vys.Count > 0) button_edit.Enabled = true;
+            if (rows.Count > 0) button_edit.Enabled = true;
         }
 
-        private void load_to_external(string file)
+        private void save_to_external(string file)
         {
             if (dataGridView1.Rows.Count > 0) DataFileIO.WriteRows(file, dataGridView1.Rows);
         }
@@ -437,7 +436,7 @@ namespace CS_Slabs_with_bearing_blocks_Net_m058
             if (saveFileDialog1.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
             {
                 file = saveFileDialog1.FileName;
-                load_to_external(file);
+                save_to_external(file);
                 TextBox_x_1.Text = saveFileDialog1.FileName;
                 TextBox_x_1.Select();
                 setEnableOrDisable(false);
@@ -500,19 +499,19 @@ namespace CS_Slabs_with_bearing_blocks_Net_m058
         private void add_column()
         {
             int x = dataGridView1.Columns.Count;
-            string num = dataGridView1.Columns[x - 1].Name;
-            int num_int = x;
-            if (Int32.TryParse(num.Substring(6), out num_int))
-                num_int = num_int + 1;
+            string lastName = dataGridView1.Columns[x - 1].Name;
+            int number = x;
+            if (Int32.TryParse(lastName.Substring(6), out number))
+                number = number + 1;
             else
-                num_int = x;
+                number = x;
 
-            dataGridView1.Columns.Add(ResourceStringTable.LookupString(26702) + num_int.ToString(), loc.GetText(ResourceStringTable.LookupString(26697)));
+            dataGridView1.Columns.Add(ResourceStringTable.LookupString(26702) + number.ToString(), loc.GetText(ResourceStringTable.LookupString(26697)));
             x = dataGridView1.Columns.Count - 1;
             dataGridView1.Columns[x].MinimumWidth = 40;
             dataGridView1.Columns[x].AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            num_int++;
-            dataGridView1.Columns.Add(ResourceStringTable.LookupString(26702) + num_int.ToString(), loc.GetText(ResourceStringTable.LookupString(26717)));
+            number++;
+            dataGridView1.Columns.Add(ResourceStringTable.LookupString(26702) + number.ToString(), loc.GetText(ResourceStringTable.LookupString(26717)));
             dataGridView1.Columns[x + 1].MinimumWidth = 40;
             dataGridView1.Columns[x + 1].AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
         }
