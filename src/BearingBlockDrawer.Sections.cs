@@ -115,11 +115,11 @@ partial class BearingBlockDrawer
 
                 for (int i = 1; i < midpolygons.Count; i++)
                 {
-                    List<PolygonOperation.PolygonWithHoles> polyIntersects = polyOp.PolygonOperations(tsmpolygon, midpolygons[i], PolygonOperation.PolygonOperationsEnum.UNION);
+                    List<PolygonOperation.PolygonWithHoles> unions = polyOp.PolygonOperations(tsmpolygon, midpolygons[i], PolygonOperation.PolygonOperationsEnum.UNION);
 
-                    if (polyIntersects.Count > 0)
+                    if (unions.Count > 0)
                     {
-                        tsmpolygon = polyIntersects[0].contourPolygon;
+                        tsmpolygon = unions[0].contourPolygon;
                         RemoveCollinearPoints(ref tsmpolygon);
                     }
                 }
