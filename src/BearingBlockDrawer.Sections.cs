@@ -522,7 +522,7 @@ partial class BearingBlockDrawer
                                 RemoveCollinearPoints(ref polygonTmp);
                                 pieces.Add(polygonTmp);
 
-                                if (!OverlapsAnyPolygon(result, polygonTmp) && ih == Polygons.Count - 1)
+                                if (ih == Polygons.Count - 1 && !OverlapsAnyPolygon(result, polygonTmp))
                                     result.Add(polygonTmp);
                             }
                         }
