@@ -590,7 +590,7 @@ partial class BearingBlockDrawer
 
                 if (Compare.EQ(Math.Abs(dv.Y), Math.Abs(dv.X)))
                 {
-                    flagIfY = true;
+                    flagIfY = alongY;
                 }
                 else if (Compare.GT(Math.Abs(dv.Y), Math.Abs(dv.X)))
                 {
