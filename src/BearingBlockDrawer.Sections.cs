@@ -541,7 +541,7 @@ partial class BearingBlockDrawer
                     for (int id = 0; id < polygonDif1.Count; id++)
                     {
                         Polygon polygon = polygonDif1[id].contourPolygon;
-                        RemoveCollinearPoints(ref polyA);
+                        RemoveCollinearPoints(ref polygon);
 
                         List<PolygonOperation.PolygonWithHoles> intersects = polyOp.PolygonOperations(polyB, polygon, PolygonOperation.PolygonOperationsEnum.INTERSECT);
 
