@@ -78,7 +78,11 @@ internal partial class BearingBlockDrawer
                 if (cs_net_lib.Compare.ZR(Distance.PointToLine(GetLineMidpoint(segments[i].Edge), segments[j].Edge)))
                 {
                     segments.RemoveAt(j);
-                    if (second > j)
+                    if (second == j)
+                    {
+                        second = i;
+                    }
+                    else if (second > j)
                     {
                         second--;
                     }
