@@ -96,7 +96,7 @@ static class DataFileIO
 							}
 							pending += ResourceStringTable.LookupString(26764);
 						}
-						if (text != string.Empty)
+						if (!string.IsNullOrEmpty(text))
 						{
 							streamWriter.WriteLine(text);
 						}
