@@ -588,11 +588,7 @@ partial class BearingBlockDrawer
 
                 bool flagIfY = false;
 
-                if (Compare.EQ(Math.Abs(dv.Y), Math.Abs(dv.X)))
-                {
-                    flagIfY = alongY;
-                }
-                else if (Compare.GT(Math.Abs(dv.Y), Math.Abs(dv.X)))
+                if (Compare.GE(Math.Abs(dv.Y), Math.Abs(dv.X)))
                 {
                     flagIfY = alongY;
                 }
